@@ -1,0 +1,10 @@
+using strange.extensions.mediation.impl;
+using PrineRex.Strange;
+
+namespace PrineRex.BackToGame
+{
+    public class BackToGameButton : TapButton
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Economy {
+    public class ActiveSkinChangedSignal : TapSignal<string>
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using PrineRex.Api;
+using PrineRex.Strange;
+
+namespace PrineRex.Economy
+{
+    /// <summary>
+    /// Pushes the active skin into TApi. Level pack 666 always uses "starpack", whatever skin is
+    /// chosen.
+    /// </summary>
+    public class SetTApiCurrentSkinCommand : TapCommand
+    {
+        [Inject]
+        private EconomyModel economyModel = null;
+
+        public override void Execute()
+        {
+            if (TApi.currentLevel.first == 666)
+            {
+                TApi.currentSkin = "starpack";
+            }
+            else
+            {
+                TApi.currentSkin = economyModel.ActiveSkin;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Gameplay
+{
+    /// <summary>
+    /// Signals a move on to the next level.
+    /// </summary>
+    public class ContinueGameplaySignal : TapSignal
+    {
+    }
+}

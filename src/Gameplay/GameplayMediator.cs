@@ -1,0 +1,27 @@
+using PrineRex.Strange;
+using PrineRex.Tab;
+
+namespace PrineRex.Gameplay
+{
+    /// <summary>
+    /// Reconnects the view to the new scene's camera on each level load.
+    /// </summary>
+    public class GameplayMediator : TapMediator<GameplayView>
+    {
+        public GameplayMediator()
+        {
+        }
+
+        [Inject] private GameplayLoadedSignal gameplayLoaded;
+
+        public override void OnRegister()
+        {
+            gameplayLoaded.AddListener(OnGameplayLoaded);
+        }
+
+        private void OnGameplayLoaded(Utils.Structures.Tuple<int, int> level)
+        {
+            view.Refresh();
+        }
+    }
+}

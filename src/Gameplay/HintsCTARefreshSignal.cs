@@ -1,0 +1,11 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Gameplay
+{
+    /// <summary>
+    /// Carries the state of the hints call-to-action.
+    /// </summary>
+    public class HintsCTARefreshSignal : TapSignal<bool>
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using PrineRex.Strange;
+using PrineRex.Utils.Structures;
+
+namespace PrineRex.Gameplay
+{
+    public class LoadGameplayCommand : TapCommand
+    {
+        [Inject]
+        private GameplayModel gameplayModel = null;
+
+        [Inject]
+        private Tuple<int, int> level = null;
+
+        public override void Execute()
+        {
+            // false is passed through to LoadLevel.
+            gameplayModel.LoadLevel(level, false);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using PrineRex.LevelPacks;
+using PrineRex.Strange;
+using PrineRex.Tab;
+using PrineRex.Utils.Structures;
+
+namespace PrineRex.Gameplay.UI
+{
+    /// <summary>
+    /// Resets the stars on each level load and follows star changes during play.
+    /// </summary>
+    public class GameplayStarsMediator : TapMediator<GameplayStarsView>
+    {
+        public GameplayStarsMediator()
+        {
+        }
+
+        [Inject] private StarsChangedSignal starsChanged;
+        [Inject] private GameplayLoadedSignal gameplayLoaded;
+
+        [Inject] private LevelPacksConfig levelPacksConfig;
+
+        public override void OnRegister()
+        {
+            starsChanged.AddListener(OnStarsChanged);
+            gameplayLoaded.AddListener(OnGameplayLoaded);
+        }
+
+        private void OnGameplayLoaded(Tuple<int, int> level)
+        {
+            // A new level starts at zero stars, with as many shown as the level config allows.
+            view.SetStars(0, levelPacksConfig.GetLevel(level).stars);
+        }
+
+        /// <summary>
+        /// Only the stars listener is removed; the loaded listener stays attached.
+        /// </summary>
+        public override void OnRemove()
+        {
+            starsChanged.RemoveListener(OnStarsChanged);
+        }
+
+        private void OnStarsChanged(int stars, int maxStars)
+        {
+            view.SetStars(stars, maxStars);
+        }
+    }
+}

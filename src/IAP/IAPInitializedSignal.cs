@@ -1,0 +1,11 @@
+using PrineRex.Strange;
+
+namespace PrineRex.IAP
+{
+    public class IAPInitializedSignal : TapSignal
+    {
+        public IAPInitializedSignal()
+        {
+        }
+    }
+}

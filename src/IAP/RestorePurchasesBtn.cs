@@ -1,0 +1,9 @@
+using PrineRex.Strange;
+using UnityEngine;
+
+namespace PrineRex.IAP
+{
+	public class RestorePurchasesBtn: TapButton
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using PrineRex.Strange;
+
+namespace PrineRex.LevelPacks
+{
+	public class CloseLevelPackButton : TapButton
+	{
+	}
+}

@@ -1,0 +1,7 @@
+using PrineRex.Strange;
+
+namespace PrineRex.LevelPacks.Controller
+{
+    public class ShowLevelPackSignal : TapSignal<int, float> {}
+    public class HideLevelPackSignal : TapSignal {}
+}

@@ -1,0 +1,29 @@
+using PrineRex.LevelPackLocked;
+using PrineRex.LevelPacks.Controller;
+using PrineRex.Strange;
+
+namespace PrineRex.LevelPacks
+{
+    public class LevelPackButtonMediator : TapButtonMediator<LevelPackButton>
+    {
+        [Inject] private ShowLevelPackSignal showLevelPack;
+        [Inject] private LevelPacksModel levelPacksModel;
+        [Inject] private ShowLevelPackLockedSignal levelPackLocked;
+
+        /// <summary>
+        /// Unlocked packs open the pack panel, starting from this button's world height; locked
+        /// ones show the locked notice instead.
+        /// </summary>
+        protected override void OnClick()
+        {
+            if (levelPacksModel.IsPackUnlocked(view.PackID))
+            {
+                showLevelPack.Dispatch(view.PackID, view.transform.position.y);
+            }
+            else
+            {
+                levelPackLocked.Dispatch(view.PackID);
+            }
+        }
+    }
+}
