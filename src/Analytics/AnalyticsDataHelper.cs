@@ -3,25 +3,12 @@ namespace PrineRex.Analytics
     public static class AnalyticsDataHelper
     {
         /// <summary>
-        /// Static state read when GameStart is logged; it defaults to Gameplay.
+        /// Static state read when GameStart is logged; it defaults to AppStart.
         /// </summary>
-        public static GameStartSource gameStartSource = GameStartSource.Gameplay;
+        public static GameStartSource gameStartSource = GameStartSource.AppStart;
         /// <summary>
-        /// Defaults to Window, the first enum value, until set.
+        /// Defaults to Auto, the first enum value, until set.
         /// </summary>
         public static NoAdsSource noAdsSource;
-    }
-
-    public enum GameStartSource
-    {
-        Gameplay,
-        NotificationClick,
-        BonusWindow
-    }
-
-    public enum NoAdsSource
-    {
-        Window,
-        Settings,
     }
 }

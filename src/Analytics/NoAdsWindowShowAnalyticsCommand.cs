@@ -7,7 +7,7 @@ namespace PrineRex.Analytics
     {
         protected override void ExecuteOnWindow()
         {
-            // Reports the last noAdsSource that was set, defaulting to Window.
+            // Reports the last noAdsSource that was set, defaulting to Auto.
             analyticsService.LogEvent(AnalyticsEvent.Create("NoAdsWindowShow")
                                                     .Parameter("source", AnalyticsDataHelper.noAdsSource.ToString()));
         }

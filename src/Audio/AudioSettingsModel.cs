@@ -68,7 +68,6 @@ namespace PrineRex.Audio
 		private void Refresh(bool musicEnabled)
 		{
 			audioManager.Refresh(audioSwitch.SfxEnabled, musicEnabled);
-			// This throws if no listener has been assigned to OnRefresh.
 			OnRefresh.Dispatch();
 		}
 	}

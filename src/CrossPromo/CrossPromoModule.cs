@@ -13,6 +13,7 @@ namespace PrineRex.CrossPromo
             
             mediationBinder.BindView<CrossPromoPlacementView>().ToMediator<CrossPromoPlacementMediator>();
             mediationBinder.BindView<MarketCrossPromoPlacementView>().ToMediator<MarketCrossPromoPlacementMediator>();
+            BindSignalToCommand<Gameplay.GameplayLoadedSignal, TryShowCrossPromoInterstitialCommand>();
         }
 
         public override void Initialize()

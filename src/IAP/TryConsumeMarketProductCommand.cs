@@ -15,7 +15,7 @@ namespace PrineRex.IAP
         public override void Execute()
         {
             // Only successful purchases are applied.
-            if (purchaseResult.status != PurchaseResultData.PurchaseStatus.Success)
+            if (purchaseResult.status != PurchaseStatus.Success)
             {
                 return;
             }

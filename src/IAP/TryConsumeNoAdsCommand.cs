@@ -15,7 +15,7 @@ namespace PrineRex.IAP
 
         public override void Execute()
         {
-            if (result.status != PurchaseResultData.PurchaseStatus.Success)
+            if (result.status != PurchaseStatus.Success)
             {
                 return;
             }

@@ -69,6 +69,16 @@ namespace PrineRex.LevelBaker
 
 		private void OnSeedFound(int parametersID, int seed, int starCount)
 		{
+			var level = ScriptableObject.CreateInstance<BakedLevelConfig>();
+			level.name = "Level" + realLevelID;
+			level.seed = seed;
+			level.parametersID = parametersID;
+			level.stars = starCount;
+			levelPackData.SetLevel(levelID, level);
+			AssetFile.Write(directory, level);
+
+			++levelID;
+			BakeIncremently();
 		}
 
 		void OnDestroy()

@@ -5,6 +5,7 @@ namespace PrineRex.NoAds {
     public class NoAdsModule : ContextModule {
         public override void MapBindings() {
             injectionBinder.Bind<NoAdsModel>().ToSingleton();
+            injectionBinder.Bind<AdsRemovedSignal>().ToSingleton();
             // The factory instance must already be in the scene when bindings are mapped, or null
             // gets bound.
             injectionBinder.Bind<NoAdsItemBtnFactory>().ToValue(UnityEngine.Object.FindObjectOfType<NoAdsItemBtnFactory>());

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PrineRex.ResourceTransfer;
 using PrineRex.UI;
 using PrineRex.Windows;
 using UnityEngine;

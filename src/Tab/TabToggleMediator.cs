@@ -36,7 +36,7 @@ namespace PrineRex.Tab
             bool show = tabModel.ShowTab(view.tabType, true);
 
             // Tapping Shop when ShowTab shows nothing closes any open level pack instead.
-            if (!show && view.tabType == TabType.Shop)
+            if (!show && view.tabType == TabType.Marketplace)
                 hideLevelPack.Dispatch();
         }
 

@@ -12,6 +12,7 @@ namespace PrineRex.Windows
         public bool blockInput = true;
         public WindowFadeMode fadeMode = WindowFadeMode.Fade;
         public bool hideOnFadeClick = false;
+        [Inject] private WindowModel windowModel;
         private IWindowAnimation animation;
         private CanvasGroup canvasGroup;
         private bool initialized;
@@ -20,6 +21,14 @@ namespace PrineRex.Windows
         /// Caches the lookup, and looks again if the cached component has been destroyed.
         /// </summary>
         public CanvasGroup CanvasGroup => canvasGroup ? canvasGroup : canvasGroup = GetComponent<CanvasGroup>();
+
+        /// <summary>
+        /// Hands the window to WindowModel, which shows it on top after the delay.
+        /// </summary>
+        public void Show(float delay = 0)
+        {
+            windowModel.Show(this, delay);
+        }
 
         internal float AnimateShow()
         {

@@ -4,7 +4,6 @@ using PrineRex.Strange;
 using PrineRex.Tab;
 using PrineRex.Utils.Behaviours;
 using PrineRex.Utils.Extensions;
-using PrineRex.Utils.ObjectPool;
 using PrineRex.Utils.Structures;
 using PrineRex.Windows;
 using DG.Tweening;

@@ -1,6 +1,5 @@
 using PrineRex.Analytics;
 using PrineRex.Economy;
-using PrineRex.GameStateMachine;
 using PrineRex.LevelPacks;
 using PrineRex.Strange;
 using PrineRex.Tab;

@@ -1,0 +1,9 @@
+namespace PrineRex.Ads
+{
+    public enum AdResult
+    {
+        Finished,
+        Skipped,
+        Failed
+    }
+}

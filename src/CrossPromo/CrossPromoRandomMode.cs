@@ -1,0 +1,8 @@
+namespace PrineRex.CrossPromo
+{
+    public enum CrossPromoRandomMode
+    {
+        RandomPerPlacement,
+        SameForAll
+    }
+}

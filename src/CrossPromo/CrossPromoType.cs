@@ -1,0 +1,8 @@
+namespace PrineRex.CrossPromo
+{
+    public enum CrossPromoType
+    {
+        Banner,
+        Interstitial
+    }
+}

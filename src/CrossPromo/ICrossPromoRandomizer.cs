@@ -1,0 +1,7 @@
+namespace PrineRex.CrossPromo
+{
+    public interface ICrossPromoRandomizer
+    {
+        CrossPromoData GetData();
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+
+namespace PrineRex.CrossPromo
+{
+    /// <summary>
+    /// Loads promo images from a file path, a file url or an http(s) url, once per url. Callbacks
+    /// run on the main thread; a failed load is logged and never calls back.
+    /// </summary>
+    public static class ImageCache
+    {
+        private static readonly Dictionary<string, Sprite> sprites = new Dictionary<string, Sprite>();
+        private static readonly HttpClient client = new HttpClient();
+
+        public static void Load(string url, UnityAction<Sprite> callback)
+        {
+            Sprite sprite;
+            if (sprites.TryGetValue(url, out sprite))
+            {
+                callback(sprite);
+                return;
+            }
+
+            Task.Run(() => Read(url)).ContinueWith(task => Host.RunOnMainThread(() => OnRead(url, task, callback)));
+        }
+
+        private static async Task<byte[]> Read(string url)
+        {
+            Uri uri;
+            if (Uri.TryCreate(url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+            {
+                return await client.GetByteArrayAsync(uri);
+            }
+
+            return File.ReadAllBytes(uri != null && uri.IsFile ? uri.LocalPath : url);
+        }
+
+        private static void OnRead(string url, Task<byte[]> task, UnityAction<Sprite> callback)
+        {
+            if (task.IsFaulted)
+            {
+                Debug.LogWarningFormat("[ImageCache] Failed to load image: {0}. Error: {1}.", url, task.Exception.GetBaseException().Message);
+                return;
+            }
+
+            Sprite sprite;
+            if (!sprites.TryGetValue(url, out sprite))
+            {
+                sprite = new Sprite { name = url };
+                sprites[url] = sprite;
+            }
+
+            callback(sprite);
+        }
+    }
+}

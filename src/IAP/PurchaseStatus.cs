@@ -1,0 +1,8 @@
+namespace PrineRex.IAP
+{
+    public enum PurchaseStatus
+    {
+        Success,
+        Failure
+    }
+}

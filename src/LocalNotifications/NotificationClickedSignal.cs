@@ -1,0 +1,6 @@
+using PrineRex.Strange;
+
+namespace PrineRex.LocalNotifications {
+    public class NotificationClickedSignal : TapSignal<NotificationClickedData> {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrineRex.Localization
+{
+    public interface ILanguageProvider
+    {
+    }
+}

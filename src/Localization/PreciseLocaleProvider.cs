@@ -1,0 +1,9 @@
+using JetBrains.Annotations;
+
+namespace PrineRex.Localization
+{
+    [UsedImplicitly]
+    public class PreciseLocaleProvider : ILanguageProvider
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using PrineRex.Strange;
+
+namespace PrineRex.NoAds
+{
+    /// <summary>
+    /// Dispatched once the no-ads purchase is saved.
+    /// </summary>
+    public class AdsRemovedSignal : TapSignal
+    {
+    }
+}

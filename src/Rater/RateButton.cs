@@ -1,0 +1,10 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Rater {
+    /// <summary>
+    /// Button in the rater window that opens the store page.
+    /// </summary>
+    public class RateButton : TapButton
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using PrineRex.Audio;
+using PrineRex.Strange;
+
+namespace PrineRex.Settings
+{
+    public class SfxToggleMediator : TapButtonMediator<SfxToggle>
+    {
+        [Inject]
+        private AudioSettingsModel audioSettingsModel;
+
+        public override void OnRegister()
+        {
+            audioSettingsModel.OnRefresh += Refresh;
+            base.OnRegister();
+            Refresh();
+        }
+
+        public override void OnRemove()
+        {
+            audioSettingsModel.OnRefresh -= Refresh;
+            base.OnRemove();
+        }
+
+        protected override void OnClick()
+        {
+            audioSettingsModel.ToggleSfx();
+        }
+
+        private void Refresh()
+        {
+            view.SetActive(audioSettingsModel.SfxEnabled);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using strange.extensions.command.impl;
+
+namespace PrineRex.Strange
+{
+    public class TapCommand : Command
+    {
+    }
+}

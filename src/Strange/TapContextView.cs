@@ -1,0 +1,20 @@
+using System;
+using strange.extensions.context.api;
+
+namespace PrineRex.Strange
+{
+    // PrineRex.Context would hide a plain Context here.
+    using Context = strange.extensions.context.api.Context;
+
+    /// <summary>
+    /// Makes its context on Awake, with itself as the context's view, and starts it.
+    /// </summary>
+    public class TapContextView<TContext> : ContextView where TContext : Context
+    {
+        protected virtual void Awake()
+        {
+            context = (TContext)Activator.CreateInstance(typeof(TContext), this);
+            context.Start();
+        }
+    }
+}

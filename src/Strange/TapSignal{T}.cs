@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+namespace PrineRex.Strange
+{
+    public class TapSignal<T> : Signal<T>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using strange.extensions.mediation.impl;
+
+namespace PrineRex.Strange
+{
+    public class TapView : View
+    {
+    }
+}

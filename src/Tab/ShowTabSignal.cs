@@ -1,0 +1,8 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Tab
+{
+    public class ShowTabSignal : TapSignal<TabType>
+    {
+    }
+}

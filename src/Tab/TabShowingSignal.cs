@@ -1,0 +1,8 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Tab
+{
+    public class TabShowingSignal : TapSignal<TabType>
+    {
+    }
+}

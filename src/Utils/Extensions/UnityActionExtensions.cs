@@ -1,0 +1,30 @@
+using UnityEngine.Events;
+
+namespace PrineRex.Utils.Extensions
+{
+    /// <summary>
+    /// Calls the action's listeners; does nothing when there is none.
+    /// </summary>
+    public static class UnityActionExtensions
+    {
+        public static void Dispatch(this UnityAction action)
+        {
+            action?.Invoke();
+        }
+
+        public static void Dispatch<T>(this UnityAction<T> action, T arg)
+        {
+            action?.Invoke(arg);
+        }
+
+        public static void Dispatch<T1, T2>(this UnityAction<T1, T2> action, T1 arg1, T2 arg2)
+        {
+            action?.Invoke(arg1, arg2);
+        }
+
+        public static void Dispatch<T1, T2, T3>(this UnityAction<T1, T2, T3> action, T1 arg1, T2 arg2, T3 arg3)
+        {
+            action?.Invoke(arg1, arg2, arg3);
+        }
+    }
+}

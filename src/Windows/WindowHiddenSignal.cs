@@ -1,0 +1,8 @@
+using PrineRex.Strange;
+
+namespace PrineRex.Windows
+{
+    public class WindowHiddenSignal : TapSignal<Window>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Unity's UnityEngine.EventSystems.PointerEventData (the engine is not rebuilt here).
+namespace UnityEngine.EventSystems
+{
+    public class PointerEventData
+    {
+        public bool dragging { get; set; }
+
+        public Vector2 position { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for Unity's UnityEngine.Events.UnityAction<T0, T1> (the engine is not rebuilt here).
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+}

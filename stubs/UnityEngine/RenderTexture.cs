@@ -1,0 +1,16 @@
+// Stand-in for Unity's UnityEngine.RenderTexture (the engine is not rebuilt here).
+namespace UnityEngine
+{
+    public class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+        }
+
+        public int width { get; set; }
+
+        public int height { get; set; }
+    }
+}
