@@ -44,7 +44,7 @@ namespace PrineRex.CrossPromo
         {
             if (task.IsFaulted)
             {
-                Debug.LogWarningFormat("[ImageCache] Failed to load image: {0}. Error: {1}.", url, task.Exception.GetBaseException().Message);
+                Debug.LogWarningFormat("[ImageCache] Failed to load image: {0}. Error: {1}", url, task.Exception.GetBaseException().Message);
                 return;
             }
 

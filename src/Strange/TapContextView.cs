@@ -13,7 +13,8 @@ namespace PrineRex.Strange
     {
         protected virtual void Awake()
         {
-            context = (TContext)Activator.CreateInstance(typeof(TContext), this);
+            // An array, since a lone MonoBehaviour would convert to bool and pick the nonPublic overload.
+            context = (TContext)Activator.CreateInstance(typeof(TContext), new object[] { this });
             context.Start();
         }
     }

@@ -14,8 +14,8 @@ namespace PrineRex.Strange
         }
 
         /// <summary>
-        /// Pooled instances wait for reuse, deactivated if deactivateOnRelease is set; others are
-        /// destroyed.
+        /// Pooled instances wait for reuse under the factory, deactivated if deactivateOnRelease is
+        /// set; others are destroyed.
         /// </summary>
         public virtual void ReleaseInstance(T instance)
         {
@@ -24,6 +24,7 @@ namespace PrineRex.Strange
                 Destroy(instance.gameObject);
                 return;
             }
+            instance.transform.SetParent(transform, false);
             if(deactivateOnRelease) instance.gameObject.SetActive(false);
             instances.Enqueue(instance);
         }

@@ -188,6 +188,7 @@ namespace UnityEngine
             }
             if (!(token is JObject obj)) throw new ArgumentException($"JSON: expected an object for {type.Name}, got {token.Type}");
             var target = existing ?? NewInstance(type);
+            if (existing == null && !type.IsValueType) FillDefaults(target, false);
             Read(obj, target);
             return target;
         }
