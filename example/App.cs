@@ -102,8 +102,7 @@ namespace Example
                     Manager.Instance.TapNotification(a);
                     break;
                 case "bake" when args.Length <= 3 && args.Skip(1).All(arg => int.TryParse(arg, out _)):
-                    Bake(args.Skip(1).Select(int.Parse).ToArray());
-                    return true;
+                    return Bake(args.Skip(1).Select(int.Parse).ToArray());
                 case "show" when args.Length == 1:
                     Show();
                     return true;
@@ -187,10 +186,12 @@ namespace Example
         /// the last) up to a level (default two past its end), with the example's generator, into a
         /// temporary folder.
         /// </summary>
-        private static void Bake(int[] args)
+        private static bool Bake(int[] args)
         {
             var config = Object.Instantiate(Resources.LoadAll<LevelPacksConfig>(string.Empty)[0]);
             var packID = args.Length > 0 ? args[0] : config.NumPacks - 1;
+            if (config.GetPack(packID) == null)
+                return false;
             var numLevels = config.GetPack(packID).NumLevels;
             var fillUpTo = args.Length > 1 ? args[1] : numLevels + 1;
             if (generator == null)
@@ -213,6 +214,7 @@ namespace Example
             Host.Frame();
             baker.Bake();
             Host.Run(Math.Max(Settle, (fillUpTo + 2) * Host.FrameStep));
+            return true;
         }
 
         /// <summary>

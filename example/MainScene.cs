@@ -55,6 +55,7 @@ namespace Example
             var audioSource = Host.CreatePrefab("AudioSource").AddComponent<AudioSource>();
             UI<AudioSourceFactory>(root, "AudioSources").Set("pooled", true).Set("prefab", audioSource);
             UI<LevelButtonFactory>(root, "LevelButtons").Set("prefab", Button<LevelButton>(null, "LevelButton"));
+            // A pack button reads its pack from its number, which is set after it wakes: it shows 1 till then.
             var packButton = Button<LevelPackButton>(null, "LevelPackButton");
             packButton.GetComponentInChildren<RomanInt>(true).Value = 1;
             UI<LevelPackButtonFactory>(root, "LevelPackButtons").Set("prefab", packButton);
@@ -75,8 +76,10 @@ namespace Example
         {
             var screen = UI<TabView>(screens, "LevelPacks").Set("tabType", TabType.LevelPacks).transform;
             var packs = UI<LevelPacksView>(screen, "LevelPacksView");
-            packs.Set("container", UI(packs.transform, "Packs").transform);
-            UI<HomeStarsView>(screen, "HomeStars");
+            // The buttons go after the container's first child, the stars total, last pack first.
+            var container = UI(packs.transform, "Packs").transform;
+            UI<HomeStarsView>(container, "HomeStars");
+            packs.Set("container", container);
 
             // The panel of a pack's level buttons; it hides itself when registered.
             var panel = UI<LevelPackView>(screen, "LevelPackPanel");

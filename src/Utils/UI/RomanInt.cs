@@ -12,7 +12,7 @@ namespace PrineRex.Utils.UI
         private static readonly int[] values = { 1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1 };
         private static readonly string[] numerals = { "M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I" };
 
-        private int value;
+        [SerializeField] private int value;
 
         public int Value
         {
