@@ -25,7 +25,7 @@ namespace PrineRex.LevelPacks
 				if(!IsLevelUnlocked(i, 0))
 					return Mathf.Max(0, i-1);
 
-			return 0;
+			return Mathf.Max(0, save.NumPacks - 1);
 		}
 
 		public int CurrentLevel(int packID)
