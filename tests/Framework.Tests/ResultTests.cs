@@ -72,9 +72,9 @@ namespace Framework.Tests
                 + "{\\\"levels\\\":[{\\\"stars\\\":3},{\\\"stars\\\":3},{\\\"stars\\\":3},{\\\"stars\\\":3}]},"
                 + "{\\\"levels\\\":[{\\\"stars\\\":3},{\\\"stars\\\":3},{\\\"stars\\\":3}]},"
                 + "{\\\"levels\\\":[{\\\"stars\\\":3},{\\\"stars\\\":3},{\\\"stars\\\":3},{\\\"stars\\\":-1}]}]}\"}");
-            var output = ExampleRun.Run("tap TabToggle#1\nwait 1\ntap LevelPackButton\nwait 1\ntap LevelButton#4\nwait 2\n"
-                + "win 3 3\n" + OpenResult + "tap ResultContinueButton\nwait 2\nshow", prefs);
-            Assert.Contains("event GameStart {source=LevelButton, packID=2, levelID=3,", output.Of("tap LevelButton#4"));
+            // With every pack unlocked, the start loads the last pack's current level.
+            var output = ExampleRun.Run("win 3 3\n" + OpenResult + "tap ResultContinueButton\nwait 2\nshow", prefs);
+            Assert.Contains("event GameStart {source=AppStart, packID=2, levelID=3,", output);
             Assert.DoesNotContain("event GameStart", output.Of("tap ResultContinueButton"));
             var shown = output.After("tap ResultContinueButton").Of("show");
             Assert.Contains("LevelPacks (in view)", shown);

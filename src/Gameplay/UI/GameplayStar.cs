@@ -56,7 +56,7 @@ namespace PrineRex.Gameplay.UI
         private Image image
         {
             // Looked up on every access, not cached.
-            get { return GetComponentInChildren<Image>(); }
+            get { return GetComponentInChildren<Image>(true); }
         }
     }
 }
