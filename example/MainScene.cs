@@ -91,7 +91,9 @@ namespace Example
         private static void GameplayScreen(Transform screens)
         {
             var view = UI<GameplayView>(screens, "Gameplay").Set("tabType", TabType.Gameplay);
-            UI<GameplaySafeArea>(view.transform, "GameplaySafeArea").Set("relativeTo", view.transform);
+            var safeArea = UI<GameplaySafeArea>(view.transform, "GameplaySafeArea").Set("relativeTo", view.transform);
+            // The part of the screen the game's own view may use, between the top bar and the buttons.
+            safeArea.GetComponent<RectTransform>().sizeDelta = new Vector2(1080, 1500);
             Label(view.transform, "LevelNumber", "").gameObject.AddComponent<LevelNumberView>();
 
             var stars = UI(view.transform, "Stars");

@@ -4,8 +4,8 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         /// <summary>
-        /// Seconds; a blank clip has no sound, so 0.
+        /// Seconds; a blank clip is one silent second, so a sound played shows as playing for a while.
         /// </summary>
-        public float length { get; internal set; }
+        public float length { get; internal set; } = 1f;
     }
 }

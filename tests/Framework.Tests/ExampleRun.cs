@@ -53,8 +53,8 @@ namespace Framework.Tests
         public static string Of(this string output, string line)
         {
             var rest = output.After(line);
-            var next = rest.IndexOf("\n> ", StringComparison.Ordinal);
-            return next < 0 ? rest : rest.Substring(0, next + 1);
+            var next = ("\n" + rest).IndexOf("\n> ", StringComparison.Ordinal);
+            return next < 0 ? rest : rest.Substring(0, next);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Framework.Tests
         private static string Level(int n) => $"tap TabToggle#1\ntap LevelPackButton#3\ntap LevelButton#{n}";
 
         [Fact]
-        public void Purchases_ShowTheLoader_DeclinedGrantNothing_ApprovedGrantHintsSkinAndNoAds()
+        public void TApi_AndPurchases_ShowTheLoader_DeclinedGrantNothing_ApprovedGrantHintsSkinAndNoAds()
         {
             var prefs = HintsAndMarketTests.SavedGame(1);
             Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
@@ -55,6 +55,16 @@ namespace Framework.Tests
                     loaderShown |= UnityEngine.Object.FindObjectOfType<AsyncLoaderWindow>() != null;
                     snapshots.Add(AudioMixerSnapshot.Current?.name);
                 };
+
+                // The game's side of TApi: its level and skin, the safe area and the sfx it plays.
+                Run("wait 1");
+                Assert.Equal((0, 3), (TApi.currentLevel.first, TApi.currentLevel.second));
+                Assert.Equal("default", TApi.currentSkin);
+                Assert.Equal(new Rect(-540, -750, 1080, 1500), TApi.SafeArea);
+                var sfx = TApi.PlaySfx(Resources.Load<AudioClip>("ButtonClick"), 0.5f);
+                Assert.True(sfx.isPlaying);
+                Assert.Equal((0.5f, "ButtonClick"), (sfx.volume, sfx.clip.name));
+                Assert.Same(TApi.SFXGroup, sfx.outputAudioMixerGroup);
 
                 // The game hears of the hint: on (a hint spent), off, on again for free.
                 Run("tap HintsButton\ntap HintsButton\ntap HintsButton");

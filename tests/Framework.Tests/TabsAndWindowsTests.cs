@@ -11,8 +11,10 @@ namespace Framework.Tests
         [Fact]
         public void TabToggle_SwitchesTabs_TogglesAndGameplayModeFollow()
         {
-            var output = ExampleRun.Run(StartTests.PastTutorials + "tap TabToggle#3\nwait 1\nshow\ntap TabToggle#2\nwait 1\nshow");
-            var market = output.After("tap TabToggle#3").Of("show");
+            var output = ExampleRun.Run(StartTests.PastTutorials + "tap TabToggle#3\nshow\nwait 1\nshow\ntap TabToggle#2\nwait 1\nshow");
+            // The tab sound plays on a change after the first (the start's).
+            Assert.Contains("audio: Music (loop), ButtonClick, TabChange\n", output.After("tap TabToggle#3").Of("show"));
+            var market = output.After("tap TabToggle#3").After("wait 1").Of("show");
             Assert.Contains("ScreenContainer pos (-2160, 0)\n", market);
             Assert.Contains("    Marketplace (in view)\n", market);
             Assert.Contains("LevelPacksToggle [off]\n      Label \"Levels\"\n    GameplayToggle [off]\n      Label \"Play\"\n    MarketplaceToggle [on]\n      Label \"Shop\"\n", market);

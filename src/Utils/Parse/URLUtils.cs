@@ -6,7 +6,7 @@ namespace PrineRex.Utils.Parse
     {
         /// <summary>
         /// The decoded value of key in the query of a full URL or of a bare query string ("?a=1&b=2"
-        /// or "a=1&b=2"); null when the key is not there.
+        /// or "a=1&b=2"); empty when the key is not there.
         /// </summary>
         public static string GetQueryValue(string url, string key)
         {
@@ -17,7 +17,7 @@ namespace PrineRex.Utils.Parse
                 if (parts[0] == key)
                     return parts.Length > 1 ? Uri.UnescapeDataString(parts[1]) : string.Empty;
             }
-            return null;
+            return string.Empty;
         }
     }
 }
