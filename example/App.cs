@@ -249,6 +249,8 @@ namespace Example
                 line += FormattableString.Invariant($" pos ({rect.anchoredPosition.x:0.#}, {rect.anchoredPosition.y:0.#})");
             if (t.localScale.x != 1)
                 line += FormattableString.Invariant($" scale {t.localScale.x:0.##}");
+            if (go.GetComponent<Camera>() is Camera camera && camera.enabled)
+                line += FormattableString.Invariant($" background ({camera.backgroundColor.r:0.##}, {camera.backgroundColor.g:0.##}, {camera.backgroundColor.b:0.##})");
             var group = go.GetComponent<CanvasGroup>();
             if (group != null && group.alpha == 0)
                 line += " (transparent)";

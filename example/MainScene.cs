@@ -41,7 +41,10 @@ namespace Example
 
             // Drawn first, so its back handler is the last resort: back on the gameplay tab asks to quit.
             Button<TryQuitGameButon>(root, "QuitButton", true);
-            UI<FrameworkCamera>(root, "FrameworkCamera");
+            // The camera's inspector colour is the background of every tab but gameplay's.
+            var camera = UI(root, "FrameworkCamera", typeof(Camera));
+            camera.GetComponent<Camera>().backgroundColor = new Color(0.9f, 0.9f, 0.9f, 1f);
+            camera.AddComponent<FrameworkCamera>();
 
             var screens = UI<ScreenContainer>(root, "ScreenContainer").transform;
             LevelPacksScreen(screens);

@@ -27,6 +27,8 @@ namespace Framework.Tests
             // Gameplay mode: the labels hide.
             Assert.Contains("LevelPacksToggle [off]\n    GameplayToggle [on]\n    MarketplaceToggle [off]\n  BackToGame", gameplay);
             Assert.Contains("Buttons pos (0, 130)\n", gameplay);
+            Assert.Contains("FrameworkCamera background (0, 0, 0)\n", gameplay);
+            Assert.Contains("FrameworkCamera background (0.9, 0.9, 0.9)\n", market);
         }
 
         [Fact]
