@@ -17,7 +17,7 @@ namespace PrineRex.Ads
 
         public override void Initialize()
         {
-            // The provider starts first, so the model can hook its completion callback.
+            // The provider starts loading its ads first, then the model.
             GetInstance<IAdsProviderService>().Init();
             GetInstance<IAdsModel>().Init();
         }

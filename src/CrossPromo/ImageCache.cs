@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
+using System.Collections;
 using System.Threading.Tasks;
+using PrineRex.Utils.Behaviours;
 using UnityEngine;
 using UnityEngine.Events;
 
@@ -26,7 +28,8 @@ namespace PrineRex.CrossPromo
                 return;
             }
 
-            Task.Run(() => Read(url)).ContinueWith(task => Host.RunOnMainThread(() => OnRead(url, task, callback)));
+            // A coroutine started from the task's thread runs on the main thread.
+            Task.Run(() => Read(url)).ContinueWith(task => CoroutineManager.StartCoroutine(OnRead(url, task, callback)));
         }
 
         private static async Task<byte[]> Read(string url)
@@ -40,18 +43,19 @@ namespace PrineRex.CrossPromo
             return File.ReadAllBytes(uri != null && uri.IsFile ? uri.LocalPath : url);
         }
 
-        private static void OnRead(string url, Task<byte[]> task, UnityAction<Sprite> callback)
+        private static IEnumerator OnRead(string url, Task<byte[]> task, UnityAction<Sprite> callback)
         {
-            if (task.IsFaulted)
-            {
-                Debug.LogWarningFormat("[ImageCache] Failed to load image: {0}. Error: {1}", url, task.Exception.GetBaseException().Message);
-                return;
-            }
-
             Sprite sprite;
             if (!sprites.TryGetValue(url, out sprite))
             {
-                sprite = new Sprite { name = url };
+                var texture = new Texture2D(2, 2);
+                if (task.IsFaulted || !texture.LoadImage(task.Result))
+                {
+                    Debug.LogWarningFormat("[ImageCache] Failed to load image: {0}. Error: {1}", url, task.IsFaulted ? task.Exception.GetBaseException().Message : "not an image");
+                    yield break;
+                }
+                sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+                sprite.name = url;
                 sprites[url] = sprite;
             }
 

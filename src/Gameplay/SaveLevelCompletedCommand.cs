@@ -33,8 +33,8 @@ namespace PrineRex.Gameplay
             };
             
             // When a new star level is reached, the bar fills to the old total and starLevelID
-            // records the new level. Otherwise it stops at the new count, for example 3 to 5 of
-            // 10.
+            // records the new level. Otherwise, also when the star level just won leaves none
+            // current (-1), it stops at the new count, for example 3 to 5 of 10.
             if (nextCurrentLevel == prevCurrentLevel || nextCurrentLevel < 0)
             {
                 starLevelWinData.endValue = nextCurrentStarsToNextLevel;

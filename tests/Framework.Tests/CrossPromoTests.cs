@@ -27,7 +27,8 @@ namespace Framework.Tests
         {
             var folder = Directory.CreateTempSubdirectory("crosspromo-").FullName;
             var image = Path.Combine(folder, "image.png");
-            File.WriteAllBytes(image, new byte[] { 137, 80, 78, 71 });
+            // A PNG's signature and header chunk: a 64x64 image.
+            File.WriteAllBytes(image, new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 64, 0, 0, 0, 64, 8, 6, 0, 0, 0 });
             var file = Path.Combine(folder, "remote.json");
             File.WriteAllText(file, "{\"ads\": {\"levelsBeforeFirstAd\": 1000}, \"cross_promo\": {\"minLevelsCompleted\": " + minLevelsCompleted +
                                     ", \"enabledPlacements\": [0, 1], \"datas\": [" + string.Join(", ", games(image)) + "]}}");
