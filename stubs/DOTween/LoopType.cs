@@ -3,7 +3,7 @@ namespace DG.Tweening
 {
     public enum LoopType
     {
-        Restart,
-        Yoyo,
+        // 0, a tweener's default, restarts each loop.
+        Yoyo = 1,
     }
 }

@@ -36,7 +36,7 @@ namespace UTNotifications
         /// </summary>
         public void ScheduleNotification(DateTime triggerDateTime, string title, string text, int id)
         {
-            scheduled[id] = new ReceivedNotification(id, title, text);
+            scheduled[id] = new ReceivedNotification(id, title);
             Debug.Log($"[UTNotifications] scheduled {id} at {triggerDateTime:yyyy-MM-dd HH:mm}: {title}");
         }
 

@@ -5,13 +5,11 @@ namespace UTNotifications
     {
         public readonly int id;
         public readonly string title;
-        public readonly string text;
 
-        internal ReceivedNotification(int id, string title, string text)
+        internal ReceivedNotification(int id, string title)
         {
             this.id = id;
             this.title = title;
-            this.text = text;
         }
     }
 }

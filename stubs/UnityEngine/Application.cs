@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public static class Application
     {
-        public static int targetFrameRate { get; set; } = -1;
+        public static int targetFrameRate { private get; set; } = -1;
 
         public static void OpenURL(string url) => Debug.Log("Application.OpenURL: " + url);
 

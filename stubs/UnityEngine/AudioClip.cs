@@ -6,6 +6,6 @@ namespace UnityEngine
         /// <summary>
         /// Seconds; a blank clip is one silent second, so a sound played shows as playing for a while.
         /// </summary>
-        public float length { get; internal set; } = 1f;
+        public float length { get; } = 1f;
     }
 }

@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public class Camera : Behaviour
     {
-        public RenderTexture targetTexture { get; set; }
+        public RenderTexture targetTexture { private get; set; }
 
         public Color backgroundColor { get; set; }
     }

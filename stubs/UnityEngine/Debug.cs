@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public static void LogError(object message) => Console.Out.WriteLine("Error: " + message);
 
-        public static void LogException(Exception exception) => LogError(exception);
-
         public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
 
         public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));

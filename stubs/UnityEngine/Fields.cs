@@ -168,8 +168,15 @@ namespace UnityEngine
         {
             if (token.Type == JTokenType.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
             if (type == typeof(string)) return token.Type == JTokenType.String ? (string)token : token.ToString();
-            if (type.IsEnum) return token.Type == JTokenType.String ? Enum.Parse(type, (string)token, true) : Enum.ToObject(type, (long)token);
-            if (type.IsPrimitive) return token.ToObject(type);
+            try
+            {
+                if (type.IsEnum) return token.Type == JTokenType.String ? Enum.Parse(type, (string)token, true) : Enum.ToObject(type, (long)token);
+                if (type.IsPrimitive) return token.ToObject(type);
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
+            {
+                throw new ArgumentException($"JSON: {token} is not a {type.Name}", e);
+            }
             if (type.IsArray || IsList(type))
             {
                 if (!(token is JArray items)) throw new ArgumentException($"JSON: expected an array, got {token.Type}");

@@ -17,10 +17,6 @@ namespace UnityEngine
         {
         }
 
-        public GameObject() : this("New Game Object", false)
-        {
-        }
-
         internal GameObject(string name, bool asset, bool rect = false)
         {
             this.name = name;
@@ -32,8 +28,6 @@ namespace UnityEngine
         }
 
         public Transform transform => (Transform)components[0];
-
-        public GameObject gameObject => this;
 
         public bool activeSelf => activeFlag;
 

@@ -7,12 +7,11 @@ namespace UnityEngine
 {
     public static class JsonUtility
     {
-        public static string ToJson(object obj, bool prettyPrint = false) =>
-            obj == null ? "" : Fields.Write(obj, true).ToString(prettyPrint ? Formatting.Indented : Formatting.None);
+        public static string ToJson(object obj) => obj == null ? "" : Fields.Write(obj, true).ToString(Formatting.None);
 
         public static T FromJson<T>(string json) => (T)FromJson(json, typeof(T));
 
-        public static object FromJson(string json, Type type)
+        private static object FromJson(string json, Type type)
         {
             if (string.IsNullOrEmpty(json)) return type.IsValueType ? Activator.CreateInstance(type) : null;
             var target = Fields.NewInstance(type);
@@ -23,7 +22,11 @@ namespace UnityEngine
 
         public static void FromJsonOverwrite(string json, object objectToOverwrite)
         {
-            if (!string.IsNullOrEmpty(json)) Fields.Read(Parse(json), objectToOverwrite);
+            if (string.IsNullOrEmpty(json)) return;
+            var parsed = Parse(json);
+            // Read into a blank object first, so a value of the wrong type leaves the object as it was.
+            Fields.Read(parsed, Fields.NewInstance(objectToOverwrite.GetType()));
+            Fields.Read(parsed, objectToOverwrite);
         }
 
         internal static JObject Parse(string json)

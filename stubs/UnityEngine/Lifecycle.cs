@@ -9,8 +9,6 @@ namespace UnityEngine
     {
         private static readonly ConcurrentDictionary<(Type, string), MethodInfo> Methods = new ConcurrentDictionary<(Type, string), MethodInfo>();
 
-        internal static bool Has(Component c, string method) => Find(c.GetType(), method) != null;
-
         /// <summary>Calls the most-derived parameterless method of that name, of any access; an exception is logged.</summary>
         internal static object Call(Component c, string method)
         {

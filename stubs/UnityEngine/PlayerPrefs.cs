@@ -26,20 +26,7 @@ namespace UnityEngine
 
         public static void SetString(string key, string value) => Set(key, new JValue(value ?? ""));
 
-        public static bool HasKey(string key)
-        {
-            lock (Lock) return Values().ContainsKey(key);
-        }
-
-        public static void DeleteKey(string key)
-        {
-            lock (Lock)
-            {
-                if (Values().Remove(key)) Save();
-            }
-        }
-
-        public static void Save()
+        private static void Save()
         {
             lock (Lock)
             {

@@ -38,7 +38,5 @@ namespace UnityEngine
         public override bool Equals(object other) => other is Rect r && this == r;
 
         public override int GetHashCode() => HashCode.Combine(x, y, width, height);
-
-        public override string ToString() => $"(x:{x:F2}, y:{y:F2}, width:{width:F2}, height:{height:F2})";
     }
 }

@@ -9,8 +9,8 @@ namespace UnityEngine
             this.height = height;
         }
 
-        public int width { get; set; }
+        public int width { private get; set; }
 
-        public int height { get; set; }
+        public int height { private get; set; }
     }
 }

@@ -11,10 +11,5 @@ namespace UnityEngine
         public RequireComponent(Type requiredComponent) { types = new[] { requiredComponent }; }
 
         public RequireComponent(Type requiredComponent, Type requiredComponent2) { types = new[] { requiredComponent, requiredComponent2 }; }
-
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
-        {
-            types = new[] { requiredComponent, requiredComponent2, requiredComponent3 };
-        }
     }
 }

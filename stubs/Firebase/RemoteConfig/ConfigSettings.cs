@@ -3,6 +3,6 @@ namespace Firebase.RemoteConfig
 {
     public class ConfigSettings
     {
-        public bool IsDeveloperMode { get; set; }
+        public bool IsDeveloperMode { private get; set; }
     }
 }

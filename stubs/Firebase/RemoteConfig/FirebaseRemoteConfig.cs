@@ -17,7 +17,7 @@ namespace Firebase.RemoteConfig
         private static Dictionary<string, string> fetched = new Dictionary<string, string>();
         private static Dictionary<string, string> active = new Dictionary<string, string>();
 
-        public static ConfigSettings Settings { get; set; } = new ConfigSettings();
+        public static ConfigSettings Settings { private get; set; } = new ConfigSettings();
 
         /// <summary>
         /// A key with no active value is a static value (empty).

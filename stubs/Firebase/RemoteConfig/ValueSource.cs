@@ -5,6 +5,5 @@ namespace Firebase.RemoteConfig
     {
         StaticValue,
         RemoteValue,
-        DefaultValue,
     }
 }

@@ -13,16 +13,14 @@ namespace strange.extensions.context.api
     /// </summary>
     public abstract class Context
     {
-        public static Context current;
+        internal static Context current;
 
-        public readonly MonoBehaviour contextView;
         public readonly IInjectionBinder injectionBinder = new InjectionBinder();
         public readonly MediationBinder mediationBinder;
         public readonly CommandBinder commandBinder;
 
         protected Context(MonoBehaviour view)
         {
-            contextView = view;
             mediationBinder = new MediationBinder(injectionBinder);
             commandBinder = new CommandBinder(injectionBinder);
             injectionBinder.Bind<IInjectionBinder>().ToValue(injectionBinder);

@@ -3,7 +3,7 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData
     {
-        public bool dragging { get; set; }
+        public bool dragging { get; }
 
         public Vector2 position { get; set; }
     }

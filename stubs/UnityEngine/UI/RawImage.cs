@@ -3,6 +3,6 @@ namespace UnityEngine.UI
 {
     public class RawImage : Graphic
     {
-        public Texture texture { get; set; }
+        public Texture texture { private get; set; }
     }
 }

@@ -5,6 +5,6 @@ namespace UnityEngine.UI
 {
     public class ScrollRect : UIBehaviour
     {
-        public Vector2 normalizedPosition { get; set; }
+        public Vector2 normalizedPosition { private get; set; }
     }
 }
