@@ -240,6 +240,8 @@ namespace Example
             var text = go.GetComponent<Text>();
             if (text != null && text.text.Length > 0)
                 line += " \"" + text.text + "\"";
+            if (go.GetComponent<Image>() is Image image && image.sprite != null)
+                line += " sprite " + image.sprite.name;
             if (go.GetComponent<TabToggle>() is TabToggle tabToggle)
                 line += (bool)Build.Get(tabToggle, "isActive") ? " [on]" : " [off]";
             if (go.GetComponent<TapToggle>() is TapToggle toggle)

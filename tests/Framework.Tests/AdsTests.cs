@@ -65,7 +65,7 @@ namespace Framework.Tests
             var ad = output.Of("tap WatchAdButton");
             Assert.Contains("[Firebase] event AdShow {placement=Hints, provider=mopub}", ad);
             Assert.Contains("[Firebase] event AdComplete {placement=Hints, provider=mopub, result=Finished}", ad);
-            Assert.Contains("HintsButton\n            Count \"1\"", output.Of("show"));
+            Assert.Contains("HintsButton sprite countBackround\n            Count \"1\"", output.Of("show"));
             Assert.DoesNotContain("NoHintsWindow", output.Of("show"));
             Assert.Equal(1, HintsAndMarketTests.Economy(prefs)["hints"].GetValue<int>());
         }

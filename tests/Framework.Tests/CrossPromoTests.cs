@@ -62,7 +62,7 @@ namespace Framework.Tests
                 var output = app.Output.Substring(start);
                 Assert.Contains("Warning: [ImageCache] Failed to load image: " + Path.Combine(Path.GetDirectoryName(config), "image.png.none"), app.Output);
                 Assert.Contains("[Firebase] event CrossPromoShow {placement=Market, gameName=Alpha, imageUrl=file://", output.Of("tap TabToggle#3"));
-                Assert.Contains("      MarketCrossPromo\n", output.Of("show"));
+                Assert.Contains("      MarketCrossPromo sprite " + new Uri(Path.Combine(Path.GetDirectoryName(config), "image.png")).AbsoluteUri + "\n", output.Of("show"));
                 Assert.Equal(2, Count(output, "[Firebase] event CrossPromoShow {placement=Market, gameName=Alpha"));
                 var click = output.Of("tap MarketCrossPromoPlacementView");
                 Assert.Contains("[Firebase] event CrossPromoClick {placement=Market, gameName=Alpha, imageUrl=file://", click);

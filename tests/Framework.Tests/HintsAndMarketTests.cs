@@ -38,7 +38,7 @@ namespace Framework.Tests
                 + "tap TabToggle#1\ntap LevelPackButton#3\ntap LevelButton#3\nwait 1\ntap HintsButton\nshow\ntap GoToMarketButton\nshow", prefs);
 
             Assert.Contains("LevelNumber \"1-4\"", output.Of("show"));
-            Assert.Contains("HintsButton\n            Count \"1\"", output.Of("show"));
+            Assert.Contains("HintsButton sprite countBackround\n            Count \"1\"", output.Of("show"));
             var toggles = output.Substring(0, output.IndexOf("> tap TabToggle#1"));
             Assert.Equal(2, toggles.Split("[Firebase] event HintsEnable {packID=0, levelID=3}").Length - 1);
             Assert.Contains("[Firebase] event HintsDisable {packID=0, levelID=3}", toggles);
@@ -72,10 +72,10 @@ namespace Framework.Tests
             var output = ExampleRun.Run("tap HintsButton\ntap HintsButton\nwait 14\nshow\nwait 5.2\n" + pulse
                 + "tap HintsButton\nwait 19.2\n" + pulse, SavedGame(1));
 
-            Assert.DoesNotContain("HintsButton scale", output.After("wait 14").Of("show"));
+            Assert.DoesNotMatch(@"HintsButton( sprite \w+)? scale", output.After("wait 14").Of("show"));
             var off = output.After("wait 5.2");
-            Assert.Contains("HintsButton scale 1.", off.Substring(0, off.IndexOf("> tap HintsButton")));
-            Assert.DoesNotContain("HintsButton scale", output.After("wait 19.2"));
+            Assert.Matches(@"HintsButton( sprite \w+)? scale 1\.", off.Substring(0, off.IndexOf("> tap HintsButton")));
+            Assert.DoesNotMatch(@"HintsButton( sprite \w+)? scale", output.After("wait 19.2"));
         }
 
         [Fact]
@@ -88,19 +88,19 @@ namespace Framework.Tests
             var shop = output.After("tap TabToggle#3").Of("show");
             Assert.Contains("HintItem1\n          Price \"$0.99\"\n          Title \"5 Hints\"\n          Count \"x5\"", shop);
             Assert.Contains("HintItem3\n          Price \"$4.99\"\n          Title \"50 Hints\"\n          Count \"x50\"", shop);
-            Assert.Contains("SkinItem1\n          ActiveToggle [off]", shop);
-            Assert.Contains("SkinItem3\n          Price\n            PriceText \"$1.99\"", shop);
+            Assert.Contains("SkinItem1 sprite SkinOcean\n          ActiveToggle [off]", shop);
+            Assert.Contains("SkinItem3 sprite SkinNight\n          Price\n            PriceText \"$1.99\"", shop);
             // The owned skin: active, the level restarts with it; tapped again, back to the default.
             Assert.Contains("event GameStart {source=AppStart, packID=0, levelID=3, skin=skin_ocean", output.Of("tap SkinShopItemButton#1"));
-            Assert.Contains("SkinItem1\n          ActiveToggle [on]", output.After("wait 1").Of("show"));
+            Assert.Contains("SkinItem1 sprite SkinOcean\n          ActiveToggle [on]", output.After("wait 1").Of("show"));
             var back = output.After("wait 1").After("tap SkinShopItemButton#1");
             Assert.Contains("skin=default", back.Substring(0, back.IndexOf("> show")));
-            Assert.Contains("SkinItem1\n          ActiveToggle [off]", back);
+            Assert.Contains("SkinItem1 sprite SkinOcean\n          ActiveToggle [off]", back);
             // The locked skin: a purchase, which the store declines.
             var purchase = output.Of("tap SkinShopItemButton#2");
             Assert.Contains("[Firebase] event PurchaseInit {source=Market, productID=skin_forest}", purchase);
             Assert.Contains("[Firebase] event PurchaseFail {source=Market, productID=skin_forest}", purchase);
-            Assert.Contains("SkinItem2\n          Price\n            PriceText \"$0.99\"", output.After("tap SkinShopItemButton#2").Of("show"));
+            Assert.Contains("SkinItem2 sprite SkinForest\n          Price\n            PriceText \"$0.99\"", output.After("tap SkinShopItemButton#2").Of("show"));
             Assert.Equal("default", Economy(prefs)["activeSkin"].GetValue<string>());
         }
     }

@@ -59,7 +59,7 @@ namespace Framework.Tests
             var screen = output.After("tap LevelButton#1").Of("show");
             Assert.Contains("    Gameplay (in view)\n", screen);
             Assert.Contains("LevelNumber \"1-1\"", screen);
-            Assert.Contains("Stars\n        Star1\n      GameplayUI\n", screen);
+            Assert.Contains("Stars\n        Star1 sprite inactiveSprite\n      GameplayUI\n", screen);
             Assert.Contains("AsyncLoaderWindow(Clone)", screen);
         }
 
@@ -68,11 +68,11 @@ namespace Framework.Tests
         {
             // On 1-3, a three-star level; the rater window opens on the third level done, back closes it.
             var output = ExampleRun.Run(StartTests.PastTutorials + "stars 1 2\nshow\ntap RestartButton\nshow\nwin 3 3\nback\nshow");
-            Assert.Contains("Stars\n        Star1\n        Star2\n      GameplayUI\n", output.After("stars 1 2").Of("show"));
+            Assert.Contains("Stars\n        Star1 sprite activeSprite\n        Star2\n      GameplayUI\n", output.After("stars 1 2").Of("show"));
 
             Assert.Contains("[Firebase] event GameStart {source=GameplayRestart, packID=0, levelID=2,", output.Of("tap RestartButton"));
             var restarted = output.After("tap RestartButton").Of("show");
-            Assert.Contains("Stars\n        Star1\n        Star2\n        Star3\n", restarted);
+            Assert.Contains("Stars\n        Star1 sprite inactiveSprite\n        Star2\n        Star3\n", restarted);
             Assert.Contains("AsyncLoaderWindow(Clone)", restarted);
 
             Assert.Contains("[Firebase] event GameEnd {packID=0, levelID=2, totalStars=3, stars=3,", output.Of("win 3 3"));

@@ -87,7 +87,7 @@ namespace Framework.Tests
                 output = Run("tap SkinShopItemButton#2\nwait 1\nshow");
                 Assert.Contains("skin=skin_forest", output);
                 Assert.Equal("skin_forest", TApi.currentSkin);
-                Assert.Contains("SkinItem2\n          ActiveToggle [on]", output);
+                Assert.Contains("SkinItem2 sprite SkinForest\n          ActiveToggle [on]", output);
 
                 // An interstitial mutes the music while it shows, then the no-ads offer shows itself.
                 Run(Level(1) + "\nwait 20");

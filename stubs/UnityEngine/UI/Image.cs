@@ -3,7 +3,7 @@ namespace UnityEngine.UI
 {
     public class Image : Graphic
     {
-        public Sprite sprite { private get; set; }
+        public Sprite sprite { get; set; }
 
         public float fillAmount { get; set; } = 1f;
     }
