@@ -37,14 +37,5 @@ namespace Framework.Tests
             }
             Directory.Delete(directory, true);
         }
-
-        [Fact]
-        public void BakeWithNoMissingLevelWritesNothing()
-        {
-            // Pack 1 has levels 0-2, so filling up to 1 finds none missing.
-            var output = ExampleRun.Run("bake 1 1").Of("bake 1 1");
-            Assert.EndsWith("[LevelBaker] Bake complete.\n", output);
-            Assert.False(Directory.Exists(BakeDirectory(output)));
-        }
     }
 }

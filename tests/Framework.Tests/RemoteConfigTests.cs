@@ -97,15 +97,18 @@ namespace Framework.Tests
                 WaitFor(() => Output.Contains("unknown command: " + marker + "\n"));
             }
 
-            /// <summary>Feeds the lines again and again until what they print holds the expected text.</summary>
+            /// <summary>
+            /// Feeds the lines again, at most 20 times (so "wait 1" stays well before the next fetch), until
+            /// what they print holds the expected text.
+            /// </summary>
             public void StepUntil(string lines, string expected)
             {
                 var from = Output.Length;
-                WaitFor(() =>
+                for (var tries = 0; !Output.Substring(from).Contains(expected); tries++)
                 {
+                    Assert.True(tries < 20, "not seen: " + expected + "\n" + Output);
                     Step(lines);
-                    return Output.Substring(from).Contains(expected);
-                });
+                }
             }
 
             private void WaitFor(Func<bool> done)

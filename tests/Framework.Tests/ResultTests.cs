@@ -41,26 +41,18 @@ namespace Framework.Tests
         [Fact]
         public void WinReachingAStarLevelShowsItsPlayButtonWhichLoadsIt()
         {
-            // 3 stars are short of the first star level (4), 6 reach it.
+            // 3 stars are short of the first star level (4), 6 reach it. Won, the star level gives no
+            // star, so the bar to the next one (8) stays at 2 of 4.
             var output = ExampleRun.Run("win 3 3\n" + OpenResult + "tap PlayStarLevelButton\ntap ResultContinueButton\nwait 2\n"
-                + "win 3 3\ntap GameplayContinueButton\nwait 4\ntap PlayStarLevelButton\nwait 2");
+                + "win 3 3\ntap GameplayContinueButton\nwait 4\ntap PlayStarLevelButton\nwait 2\nwin 3 3\n" + OpenResult);
             Assert.Contains("no active PlayStarLevelButton", output.Of("tap PlayStarLevelButton"));
             Assert.Contains("StarLevelProgress", output.Of("show"));
             var play = output.After("wait 4").Of("tap PlayStarLevelButton");
             Assert.Contains("event GameStart {source=ResultPlayStar, packID=666, levelID=0,", play);
-        }
-
-        [Fact]
-        public void WinningTheStarLevelLeavesTheStarBarWhereItWas()
-        {
-            // 6 stars: the star level (4) is reached; won, it gives no star, so the bar to the next
-            // one (8) stays at 2 of 4.
-            var output = ExampleRun.Run("win 3 3\ntap GameplayContinueButton\nwait 3\ntap ResultContinueButton\nwait 2\n"
-                + "win 3 3\ntap GameplayContinueButton\nwait 4\ntap PlayStarLevelButton\nwait 2\nwin 3 3\n" + OpenResult);
-            var shown = output.Of("show");
-            Assert.Contains("LevelName \"★-1\"", shown);
-            Assert.Contains("intCounter \"2/4\"", shown);
-            Assert.DoesNotContain("PlayStarLevelButton", shown);
+            var starLevelWon = output.After("wait 4").Of("show");
+            Assert.Contains("LevelName \"★-1\"", starLevelWon);
+            Assert.Contains("intCounter \"2/4\"", starLevelWon);
+            Assert.DoesNotContain("PlayStarLevelButton", starLevelWon);
         }
 
         [Fact]

@@ -10,9 +10,10 @@ namespace Framework.Tests
         [Fact]
         public void OpenSwitchSoundsBuyNoAdsAndClose()
         {
-            var output = ExampleRun.Run("tap SettingsButton\nshow\ntap MusicToggle\nshow\ntap MusicToggle\nshow\ntap SfxToggle\nshow\n"
+            // Opened on the level packs tab, whose name the window show logs.
+            var output = ExampleRun.Run("tap TabToggle#1\nwait 1\ntap SettingsButton\nshow\ntap MusicToggle\nshow\ntap MusicToggle\nshow\ntap SfxToggle\nshow\n"
                 + "tap NoAdsBtn\nback\ntap CloseWindowButton\nwait 1\nshow");
-            Assert.Contains("event SettingsWindowShow {tab=Gameplay}", output.Of("tap SettingsButton"));
+            Assert.Contains("event SettingsWindowShow {tab=LevelPacks}", output.Of("tap SettingsButton"));
             var opened = output.Of("show");
             Assert.Contains("SettingsWindow(Clone)", opened);
             Assert.Contains("MusicToggle [on]", opened);
@@ -41,13 +42,6 @@ namespace Framework.Tests
             Assert.Contains("MusicToggle [off]", opened);
             Assert.Contains("SfxToggle [on]", opened);
             Assert.Contains("music=False, sfx=True", output);
-        }
-
-        [Fact]
-        public void SettingsShowLogsTheTabItOpensOn()
-        {
-            var output = ExampleRun.Run("tap TabToggle#1\nwait 1\ntap SettingsButton");
-            Assert.Contains("event SettingsWindowShow {tab=LevelPacks}", output.Of("tap SettingsButton"));
         }
     }
 }

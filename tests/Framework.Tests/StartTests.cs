@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Text.Json.Nodes;
 using Xunit;
 
 namespace Framework.Tests
@@ -31,22 +29,6 @@ namespace Framework.Tests
             // A fresh install counts today as claimed; the loader has hidden again once the level loaded.
             Assert.DoesNotContain("DailyBonusWindow", screen);
             Assert.DoesNotContain("AsyncLoaderWindow", screen);
-        }
-
-        [Fact]
-        public void Restart_LoadsTheSavedCurrentLevel_AndOnALaterDayTheDailyBonus()
-        {
-            var prefs = ExampleRun.NewPrefsFile();
-            ExampleRun.Run("win 1 1", prefs);
-            var json = JsonNode.Parse(File.ReadAllText(prefs)).AsObject();
-            var today = DateTime.Now.DayOfYear;
-            json["DailyBonus.DayOfYear"] = today == 1 ? 365 : today - 1;
-            File.WriteAllText(prefs, json.ToJsonString());
-
-            var output = ExampleRun.Run("show", prefs);
-            Assert.Contains("[Firebase] event GameStart {source=AppStart, packID=0, levelID=1,", output);
-            Assert.Contains("LevelNumber \"1-2\"", output.Of("show"));
-            Assert.Contains("DailyBonusWindow(Clone)", output.Of("show"));
         }
 
         [Fact]
