@@ -4,6 +4,7 @@ using System.IO;
 using Example;
 using PrineRex.Api;
 using PrineRex.AsyncLoader;
+using PrineRex.DailyBonus;
 using UnityEngine;
 using UnityEngine.Audio;
 using UnityEngine.Purchasing;
@@ -18,7 +19,7 @@ namespace Framework.Tests
 
     /// <summary>
     /// The one class that boots the app in-process (its statics allow one boot a process): the
-    /// store's approval switch and the game's side of TApi can be reached only from here.
+    /// store's approval switch, the game's side of TApi and the frame a window appears can be reached only from here.
     /// </summary>
     [Collection("InProcess")]
     public class PurchaseTests
@@ -36,15 +37,26 @@ namespace Framework.Tests
         private static string Level(int n) => $"tap TabToggle#1\ntap LevelPackButton#3\ntap LevelButton#{n}";
 
         [Fact]
-        public void TApi_AndPurchases_ShowTheLoader_DeclinedGrantNothing_ApprovedGrantHintsSkinAndNoAds()
+        public void DelayedWindow_TApi_AndPurchases_DeclinedGrantNothing_ApprovedGrantHintsSkinAndNoAds()
         {
             var prefs = HintsAndMarketTests.SavedGame(1);
+            // The daily bonus was last claimed yesterday, so the start shows its window after 0.5 s.
+            var today = DateTime.Now.DayOfYear;
+            File.WriteAllText(prefs, File.ReadAllText(prefs).TrimEnd('}') + ",\"DailyBonus.DayOfYear\":" + (today == 1 ? 365 : today - 1) + "}");
             Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
             var stdout = Console.Out;
             Console.SetOut(console);
             try
             {
+                var bonusShownAt = -1f;
+                Host.Tick += () =>
+                {
+                    if (bonusShownAt < 0 && UnityEngine.Object.FindObjectOfType<DailyBonusWindow>() != null)
+                        bonusShownAt = Time.time;
+                };
                 App.Boot();
+                Assert.InRange(bonusShownAt, 0.5f, 0.6f);
+                Run("back");
                 int activated = 0, deactivated = 0;
                 TApi.HintsActivated += () => activated++;
                 TApi.HintsDeactivated += () => deactivated++;

@@ -19,6 +19,7 @@ namespace Framework.Tests
             Assert.Contains("ContinueVariant", shown);
             Assert.DoesNotContain("RestartVariant", shown);
             Assert.Contains("WellDone", shown);
+            Assert.Contains("Stars\n        Star1 sprite activeSprite\n        Star2 sprite activeSprite\n        Star3 sprite activeSprite\n", shown);
             Assert.Contains("LevelName \"1-1\"", shown);
             // The star bar: 0 to 3 of the 4 stars the first star level needs.
             Assert.Contains("intCounter \"3/4\"", shown);
@@ -34,6 +35,8 @@ namespace Framework.Tests
             Assert.Contains("RestartVariant", shown);
             Assert.DoesNotContain("ContinueVariant", shown);
             Assert.Contains("DoBetter", shown);
+            // The one star earned lights, the other two stay dark.
+            Assert.Contains("Stars\n        Star1 sprite activeSprite\n        Star2\n        Star3\n", shown);
             Assert.Contains("no active ResultContinueButton", output.Of("tap ResultContinueButton"));
             Assert.Contains("event GameStart {source=ResultRestart, packID=0, levelID=0,", output.Of("tap ResultRestartButton"));
         }
