@@ -14,7 +14,8 @@ namespace Framework.Tests
     {
         public static string NewPrefsFile() => Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".json");
 
-        public static string Run(string input, string prefsFile = null, Dictionary<string, string> env = null)
+        /// <summary>Starts the example with its standard streams redirected.</summary>
+        public static Process Start(string prefsFile = null, Dictionary<string, string> env = null)
         {
             var info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Example.dll"))
             {
@@ -26,7 +27,12 @@ namespace Framework.Tests
             info.Environment["PLAYERPREFS_FILE"] = prefsFile ?? NewPrefsFile();
             foreach (var pair in env ?? new Dictionary<string, string>())
                 info.Environment[pair.Key] = pair.Value;
-            using (var process = Process.Start(info))
+            return Process.Start(info);
+        }
+
+        public static string Run(string input, string prefsFile = null, Dictionary<string, string> env = null)
+        {
+            using (var process = Start(prefsFile, env))
             {
                 var error = process.StandardError.ReadToEndAsync();
                 var output = process.StandardOutput.ReadToEndAsync();

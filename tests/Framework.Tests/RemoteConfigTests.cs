@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -58,16 +59,7 @@ namespace Framework.Tests
 
             public SteppedRun(string remoteConfigFile, string prefsFile = null)
             {
-                var info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Example.dll"))
-                {
-                    RedirectStandardInput = true,
-                    RedirectStandardOutput = true,
-                    RedirectStandardError = true,
-                    WorkingDirectory = Path.GetTempPath(),
-                };
-                info.Environment["PLAYERPREFS_FILE"] = prefsFile ?? ExampleRun.NewPrefsFile();
-                info.Environment["REMOTE_CONFIG_FILE"] = remoteConfigFile;
-                process = Process.Start(info);
+                process = ExampleRun.Start(prefsFile, new Dictionary<string, string> { ["REMOTE_CONFIG_FILE"] = remoteConfigFile });
                 DataReceivedEventHandler read = (sender, e) =>
                 {
                     lock (output)
