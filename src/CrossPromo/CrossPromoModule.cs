@@ -3,7 +3,8 @@ using PrineRex.Strange;
 namespace PrineRex.CrossPromo
 {
     /// <summary>
-    /// Binds the cross-promo model and the mediators for both placement view types.
+    /// Binds the cross-promo model and the mediators for both placement view types,
+    /// and tries the cross-promo interstitial on each gameplay load.
     /// </summary>
     public class CrossPromoModule : ContextModule
     {

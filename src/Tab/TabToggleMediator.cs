@@ -35,7 +35,7 @@ namespace PrineRex.Tab
             // The second argument is passed as true to ShowTab.
             bool show = tabModel.ShowTab(view.tabType, true);
 
-            // Tapping Shop when ShowTab shows nothing closes any open level pack instead.
+            // Tapping Marketplace when ShowTab shows nothing closes any open level pack instead.
             if (!show && view.tabType == TabType.Marketplace)
                 hideLevelPack.Dispatch();
         }

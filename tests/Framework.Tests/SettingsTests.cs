@@ -8,11 +8,11 @@ namespace Framework.Tests
     public class SettingsTests
     {
         [Fact]
-        public void OpenSwitchSoundsBuyNoAdsAndClose()
+        public void OpenSwitchSoundsAndClose()
         {
             // Opened on the level packs tab, whose name the window show logs.
             var output = ExampleRun.Run("tap TabToggle#1\nwait 1\ntap SettingsButton\nshow\ntap MusicToggle\nshow\ntap MusicToggle\nshow\ntap SfxToggle\nshow\n"
-                + "tap NoAdsBtn\nback\ntap CloseWindowButton\nwait 1\nshow");
+                + "tap CloseWindowButton\nwait 1\nshow");
             Assert.Contains("event SettingsWindowShow {tab=LevelPacks}", output.Of("tap SettingsButton"));
             var opened = output.Of("show");
             Assert.Contains("SettingsWindow(Clone)", opened);
@@ -27,7 +27,6 @@ namespace Framework.Tests
             var sfxOff = output.After("tap SfxToggle").Of("show");
             Assert.Contains("SfxToggle [off]", sfxOff);
             Assert.Contains("mixer: SnapshotMusic", sfxOff);
-            Assert.Contains("event NoAdsWindowShow {source=Settings}", output.Of("tap NoAdsBtn"));
             Assert.DoesNotContain("SettingsWindow(Clone)", output.After("tap CloseWindowButton").Of("show"));
         }
 

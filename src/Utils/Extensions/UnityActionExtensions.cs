@@ -21,10 +21,5 @@ namespace PrineRex.Utils.Extensions
         {
             action?.Invoke(arg1, arg2);
         }
-
-        public static void Dispatch<T1, T2, T3>(this UnityAction<T1, T2, T3> action, T1 arg1, T2 arg2, T3 arg3)
-        {
-            action?.Invoke(arg1, arg2, arg3);
-        }
     }
 }
