@@ -8,27 +8,29 @@ namespace PrineRex.Windows
     /// </summary>
     public class FadeWindowAnimation : IWindowAnimation
     {
-        private const float Duration = 0.2f;
+        protected readonly float duration;
         private readonly CanvasGroup canvasGroup;
 
-        public FadeWindowAnimation(CanvasGroup canvasGroup)
+        public FadeWindowAnimation(CanvasGroup canvasGroup, float duration = 0.2f)
         {
             this.canvasGroup = canvasGroup;
+            this.duration = duration;
         }
 
-        public float Show()
+        public virtual float Show()
         {
             canvasGroup.alpha = 0;
-            canvasGroup.DOFade(1, Duration);
-            return Duration;
+            canvasGroup.DOFade(1, duration);
+            return duration;
         }
 
-        public float Hide()
+        public virtual float Hide()
         {
+            // A hiding window takes no more taps.
             canvasGroup.interactable = false;
             canvasGroup.blocksRaycasts = false;
-            canvasGroup.DOFade(0, Duration);
-            return Duration;
+            canvasGroup.DOFade(0, duration);
+            return duration;
         }
     }
 }
