@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Firebase.Extensions;
 using Firebase.RemoteConfig;
 using JetBrains.Annotations;
 using PrineRex.Utils.Extensions;
@@ -65,14 +66,14 @@ namespace PrineRex.Config
                 // the next fetch.
                 FirebaseRemoteConfig
                     .FetchAsync(TimeSpan.FromSeconds(fetchDelay))
-                    .ContinueWith(OnFetched);
+                    .ContinueWithOnMainThread(OnFetched);
                 
                 yield return new WaitForSeconds(fetchDelay);
             }
         }
 
         /// <summary>
-        /// Runs as a task continuation, whatever the task's outcome.
+        /// Runs on the main thread as a task continuation, whatever the task's outcome.
         /// </summary>
         private void OnFetched(System.Threading.Tasks.Task task)
         {

@@ -28,8 +28,8 @@ namespace PrineRex.CrossPromo
                 return;
             }
 
-            // A coroutine started from the task's thread runs on the main thread.
-            Task.Run(() => Read(url)).ContinueWith(task => CoroutineManager.StartCoroutine(OnRead(url, task, callback)));
+            // The read runs on a task, which a coroutine waits for on the main thread.
+            CoroutineManager.StartCoroutine(OnRead(url, Task.Run(() => Read(url)), callback));
         }
 
         private static async Task<byte[]> Read(string url)
@@ -45,6 +45,9 @@ namespace PrineRex.CrossPromo
 
         private static IEnumerator OnRead(string url, Task<byte[]> task, UnityAction<Sprite> callback)
         {
+            while (!task.IsCompleted)
+                yield return null;
+
             Sprite sprite;
             if (!sprites.TryGetValue(url, out sprite))
             {

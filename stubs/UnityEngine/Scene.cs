@@ -52,9 +52,10 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
+            // As in Unity, only the main thread may start one.
+            if (!IsMainThread) throw new InvalidOperationException("StartCoroutine can only be called from the main thread.");
             var co = new Coroutine(owner, routine);
-            if (IsMainThread) Begin(co);
-            else mainQueue.Enqueue(() => Begin(co));
+            Begin(co);
             return co;
         }
 
