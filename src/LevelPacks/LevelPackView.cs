@@ -42,6 +42,7 @@ namespace PrineRex.LevelPacks
         }
 
         private bool isShown = true;
+        private Sequence hideSequence;
 
         public void Show(float posY, bool animate = true)
         {
@@ -51,6 +52,8 @@ namespace PrineRex.LevelPacks
                 Hide(false);
             }
 
+            // A closing tween still running would deactivate the panel when it ends.
+            hideSequence.Kill();
             gameObject.SetActive(true);
             GetComponent<CanvasGroup>().alpha	= 0f;
 
@@ -103,6 +106,7 @@ namespace PrineRex.LevelPacks
             sequence.Insert(0.7f * duration, GetComponent<CanvasGroup>().DOFade(0.0f, 0.3f * duration));
             // Deactivated only when the tween finishes, so the animation stays visible.
             sequence.OnComplete(OnHide);
+            hideSequence = sequence;
 
             // Set at once, not on completion, so a Show during the closing tween still counts the
             // panel as hidden.
