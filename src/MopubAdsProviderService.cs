@@ -25,8 +25,8 @@ public class MopubAdsProviderService : IAdsProviderService
     [Inject] private MopubConfig mopubConfig;
 
     /// <summary>
-    /// Keyed by Android unit ID; stays null until the SDK reports initialization, so status lookups
-    /// before then throw.
+    /// Keyed by the platform's unit ID; stays null until the SDK reports initialization, so status
+    /// lookups before then throw.
     /// </summary>
     private Dictionary<string, PlacementState> placementStatus;
 

@@ -19,8 +19,12 @@ namespace PrineRex.Ads
         {
             get
             {
-                // Always the Android ID; this is the key used for status tracking and SDK calls.
+                // The platform's ID; this is the key used for status tracking and SDK calls.
+#if UNITY_IOS
+                return iOSID;
+#else
                 return androidID;
+#endif
             }
         }
     }

@@ -13,8 +13,12 @@ namespace PrineRex.Ads
 
         public string AppID
         {
-            // Always returns the Android ID; the iOS ID is never read here.
+            // The platform's app ID.
+#if UNITY_IOS
+            get { return iOSAppID; }
+#else
             get { return androidAppID; }
+#endif
         }
 
         public AdPlacementData[] Placements
@@ -31,7 +35,7 @@ namespace PrineRex.Ads
 
         public AdPlacementData GetAdPlacementData(string placementID)
         {
-            // Matched against the Android unit ID, the same ID the SDK passes back in its
+            // Matched against the platform's unit ID, the same ID the SDK passes back in its
             // callbacks.
             return placements.FirstOrDefault(data => data.ID == placementID);
         }
