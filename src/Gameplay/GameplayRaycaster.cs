@@ -24,8 +24,17 @@ namespace PrineRex.Gameplay
                 return;
             }
 
-            eventData.position = eventData.position;
+            // The camera renders into a screen-sized texture shown by this image, so the tap is moved
+            // from the image's rect to that texture, and back for this canvas.
+            Vector2 screenPosition = eventData.position;
+            RectTransform rectTransform = (RectTransform)transform;
+            Vector2 localPosition;
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, screenPosition, eventCamera, out localPosition);
+            Rect rect = rectTransform.rect;
+            eventData.position = new Vector2((localPosition.x - rect.x) / rect.width * Screen.width,
+                                             (localPosition.y - rect.y) / rect.height * Screen.height);
             raycaster.Raycast(eventData, resultAppendList);
+            eventData.position = screenPosition;
             base.Raycast(eventData, resultAppendList);
         }
 

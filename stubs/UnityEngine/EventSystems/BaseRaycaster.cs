@@ -8,6 +8,11 @@ namespace UnityEngine.EventSystems
     /// </summary>
     public class BaseRaycaster : UIBehaviour
     {
+        /// <summary>
+        /// None: nothing renders here, as on an overlay canvas.
+        /// </summary>
+        public virtual Camera eventCamera => null;
+
         public virtual void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList)
         {
         }
