@@ -28,10 +28,15 @@ namespace PrineRex.CrossPromo
             
             if (enabled)
             {
-                // GetData can return null if images change between CanShow and selection, and the
-                // log below reads data.gameName.
+                // GetData returns null when no game can be picked; then the placement is hidden
+                // instead.
                 CrossPromoData data = crossPromoModel.GetData();
                 view.Data = data;
+                if (data == null)
+                {
+                    view.SetEnabled(false);
+                    return;
+                }
             
                 analyticsService.LogEvent(AnalyticsEvent.Create("CrossPromoShow")
                     .Parameter("placement", view.placement.ToString())
