@@ -51,8 +51,10 @@ namespace PrineRex.Gameplay
 
         private void OnDestroy()
         {
-            // Unhooks the texture from the camera before the camera is destroyed.
+            // Unhooks the texture from the camera before the camera is destroyed, and frees it: each
+            // level's camera makes its own.
             GetComponent<Camera>().targetTexture = null;
+            Destroy(texture);
         }
     }
 }
