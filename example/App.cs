@@ -199,11 +199,13 @@ namespace Example
                 generator = new GameObject("LevelGenerator").AddComponent<ExampleLevelGenerator>();
                 Object.DontDestroyOnLoad(generator);
             }
-            if (baker != null)
-                Object.Destroy(baker.gameObject);
+            // One baker, as in the editor, where its pack is changed between bakes.
+            if (baker == null)
+            {
+                baker = new GameObject("LevelBaker").AddComponent<LevelBaker>();
+                Object.DontDestroyOnLoad(baker);
+            }
             var directory = Path.Combine(Path.GetTempPath(), "example-bake-" + Guid.NewGuid().ToString("N"));
-            baker = new GameObject("LevelBaker").AddComponent<LevelBaker>();
-            Object.DontDestroyOnLoad(baker);
             baker.levelPacksConfig = config;
             baker.directory = directory;
             baker.levelPackID = packID;

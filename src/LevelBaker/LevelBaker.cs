@@ -48,6 +48,7 @@ namespace PrineRex.LevelBaker
 				targetMaxID = levelPackData.NumLevels-1;
 
 			levelID = 0;
+			levelCountInPreviousPacks = 0;
 			BakeIncremently();
 		}
 

@@ -18,8 +18,8 @@ namespace Framework.Tests
         public void BakeFillsTheMissingLevelsUpToFillUpToAndWritesThem()
         {
             // The last pack (2) has levels 0-3; the bake fills 4 and 5, which are levels 11 and 12 of
-            // the game (7 levels in the packs before it).
-            var output = ExampleRun.Run("bake").Of("bake");
+            // the game (7 levels in the packs before it), also after the same baker baked pack 1.
+            var output = ExampleRun.Run("bake 1 3\nbake").After("bake 1 3").Of("bake");
             var directory = BakeDirectory(output);
             Assert.EndsWith("[LevelBaker] Bake complete.\n", output);
             Assert.Equal(new[] { "Level11.json", "Level12.json" }, Directory.GetFiles(directory).Select(Path.GetFileName).OrderBy(n => n));
