@@ -60,11 +60,11 @@ namespace ArabicSupport
             // To support Windows, Mac, Linux, ...
             ArabicFixerTool.showTashkeel = showTashkeel;
             ArabicFixerTool.useHinduNumbers = useHinduNumbers;
-            // Lone "\n" is normalised to the platform newline so each line can be fixed on its
-            // own.
+            // "\r\n" and lone "\n" are normalised to the platform newline so each line can be fixed
+            // on its own.
             if (str.Contains("\n"))
             {
-                str = str.Replace("\n", Environment.NewLine);
+                str = str.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
             }
             if (str.Contains(Environment.NewLine))
             {

@@ -42,6 +42,8 @@ namespace PrineRex.LevelPacks
 				levels.Add(level);
 			else
 				levels[id] = level;
+			// The star total is counted again on its next read.
+			totalStars = -1;
 		}
 
 		public int TotalStars

@@ -15,5 +15,7 @@ namespace UnityEngine
         public void StopAllCoroutines() => Scene.StopCoroutines(this);
 
         public void Invoke(string methodName, float time) => Scene.AddInvoke(this, methodName, time);
+
+        public void CancelInvoke(string methodName) => Scene.CancelInvoke(this, methodName);
     }
 }

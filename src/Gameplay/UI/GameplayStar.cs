@@ -35,6 +35,8 @@ namespace PrineRex.Gameplay.UI
             }
             else
             {
+                // A swap to active still pending would otherwise land on the inactive star.
+                CancelInvoke("SwapToActive");
                 SwapToInactive();
             }
 

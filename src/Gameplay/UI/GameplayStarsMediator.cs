@@ -31,12 +31,10 @@ namespace PrineRex.Gameplay.UI
             view.SetStars(0, levelPacksConfig.GetLevel(level).stars);
         }
 
-        /// <summary>
-        /// Only the stars listener is removed; the loaded listener stays attached.
-        /// </summary>
         public override void OnRemove()
         {
             starsChanged.RemoveListener(OnStarsChanged);
+            gameplayLoaded.RemoveListener(OnGameplayLoaded);
         }
 
         private void OnStarsChanged(int stars, int maxStars)
