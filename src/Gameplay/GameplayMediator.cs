@@ -19,6 +19,11 @@ namespace PrineRex.Gameplay
             gameplayLoaded.AddListener(OnGameplayLoaded);
         }
 
+        public override void OnRemove()
+        {
+            gameplayLoaded.RemoveListener(OnGameplayLoaded);
+        }
+
         private void OnGameplayLoaded(Utils.Structures.Tuple<int, int> level)
         {
             view.Refresh();
