@@ -15,7 +15,7 @@ namespace PrineRex.Economy
         /// <summary>
         /// "default" is active without ever being in skinItems.
         /// </summary>
-        public string activeSkin = "default";
+        public string activeSkin = SkinID.DEFAULT;
 
         public bool IsSkinUnlocked(string itemID)
         {

@@ -1,4 +1,5 @@
 using PrineRex.Api;
+using PrineRex.LevelPacks;
 using PrineRex.Strange;
 
 namespace PrineRex.Economy
@@ -14,9 +15,9 @@ namespace PrineRex.Economy
 
         public override void Execute()
         {
-            if (TApi.currentLevel.first == 666)
+            if (TApi.currentLevel.first == StarPack.ID)
             {
-                TApi.currentSkin = "starpack";
+                TApi.currentSkin = SkinID.STAR_PACK;
             }
             else
             {

@@ -1,3 +1,4 @@
+using PrineRex.LevelPacks;
 using PrineRex.Strange;
 
 namespace PrineRex.LevelPackLocked
@@ -14,7 +15,7 @@ namespace PrineRex.LevelPackLocked
 
 		public override void Execute()
 		{
-			if (packID == 666)
+			if (packID == StarPack.ID)
             {
                 windowFactory.CreateWindow<StarPackLockedWindow, StarPackLockedWindowConstructor>
                 (new StarPackLockedWindowConstructor(starPackModel.CurrentStarsToNextLevel, starPackModel.TotalStarsToNextLevel)).Show();

@@ -24,7 +24,7 @@ namespace PrineRex.LevelPacks
             var button = GetInstance();
 
             // For pack 666 the config level is never read.
-            var stars = packID == 666 ? 1 : levelPacksConfig.GetLevel(packID, levelID).stars;
+            var stars = packID == StarPack.ID ? 1 : levelPacksConfig.GetLevel(packID, levelID).stars;
             button.SetData(packID, levelID, stars);
 
             return button;

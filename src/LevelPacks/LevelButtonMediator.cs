@@ -67,7 +67,7 @@ namespace PrineRex.LevelPacks
 
             // In pack 666 a level's single star means only that it was completed, not stars
             // collected.
-            if (view.PackID == 666)
+            if (view.PackID == StarPack.ID)
             {
                 view.SetStars(levelPacksModel.IsLevelCompleted(view.PackID, view.LevelID) ? 1 : 0);
             }

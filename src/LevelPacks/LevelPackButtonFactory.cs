@@ -12,7 +12,7 @@ namespace PrineRex.LevelPacks
 		{
 			var list = new List<LevelPackButton>(levelPacksConfig.NumPacks + 1);
 			if( levelPacksConfig.starPack.NumLevels > 0 )
-				list.Add(GetInstance(666));
+				list.Add(GetInstance(StarPack.ID));
 			
 			for( int i = 0; i < levelPacksConfig.NumPacks; ++i )
 				list.Add(GetInstance(i));
@@ -25,7 +25,7 @@ namespace PrineRex.LevelPacks
 			var button = GetInstance();
 			var infoView = button.GetComponent<LevelPackInfoView>();
 
-			var packData = packID == 666 ? levelPacksConfig.starPack : levelPacksConfig.GetPack(packID);
+			var packData = packID == StarPack.ID ? levelPacksConfig.starPack : levelPacksConfig.GetPack(packID);
 
 			SetData(infoView, packData, packID);
 
@@ -33,7 +33,7 @@ namespace PrineRex.LevelPacks
 
 		public static void SetData(LevelPackInfoView infoView, LevelPackData data, int packID)
 		{
-			bool star = packID == 666;
+			bool star = packID == StarPack.ID;
 			
 			string title = star ? "IDS_LEVEL_PACK_STAR" : data.title;
 			int numLevels = data.NumLevels;

@@ -54,7 +54,7 @@ namespace PrineRex.LevelPacks
         {
             // Reuses the pack-list button setup to fill the panel header with the same pack data.
             LevelPackButtonFactory.SetData(view.LevelPackInfo, levelPacksConfig.GetPack(packID), packID);
-            view.SetStarPackMode(packID == 666);
+            view.SetStarPackMode(packID == StarPack.ID);
 
             // Shown before the buttons are added, so the content fade runs inside the opening
             // panel.

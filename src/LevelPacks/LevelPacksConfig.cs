@@ -14,7 +14,7 @@ namespace PrineRex.LevelPacks
 
 		public LevelConfig GetLevel(int packID, int levelID)
 		{
-			if(packID == 666) return starPack.GetLevel(levelID);
+			if(packID == StarPack.ID) return starPack.GetLevel(levelID);
 
 			var packData = GetPack(packID);
 			return packData == null ? null : packData.GetLevel(levelID);
@@ -27,7 +27,7 @@ namespace PrineRex.LevelPacks
 		
 		public LevelPackData GetPack(int packID)
 		{
-			if( packID == 666 ) return starPack;
+			if( packID == StarPack.ID ) return starPack;
 			return packID < 0 || packID >= this.NumPacks ? null : levelPacks[packID];
 		}
 		

@@ -30,7 +30,7 @@ namespace PrineRex.LevelPacks
 
 		public int CurrentLevel(int packID)
 		{
-			if( packID == 666 )
+			if( packID == StarPack.ID )
 				return starPackModel.CurrentLevel;
 			
 			for( int i = 0; i < levelPacksConfig.GetPack(packID).NumLevels; ++i )
@@ -62,7 +62,7 @@ namespace PrineRex.LevelPacks
 		{
 			var packData = levelPacksConfig.GetPack(packID);
 
-			if( packID == 666 )
+			if( packID == StarPack.ID )
 			{
 				//if the next star level is unlocked, go to it
 				//otherwise go to current level
@@ -87,7 +87,7 @@ namespace PrineRex.LevelPacks
 
 		public int SetLevelCompleted(int packID, int levelID, int stars)
 		{
-			if( packID == 666 )
+			if( packID == StarPack.ID )
 			{
 				starPackModel.SetLevelCompleted(levelID);
 				return 0;
@@ -107,7 +107,7 @@ namespace PrineRex.LevelPacks
 
 		public bool IsLevelCompleted(int packID, int levelID)
 		{
-			if (packID == 666)
+			if (packID == StarPack.ID)
 				return starPackModel.IsLevelCompleted(levelID);
 			
 			return save.GetPack(packID).GetLevel(levelID).IsCompleted;
@@ -115,7 +115,7 @@ namespace PrineRex.LevelPacks
 
 		public bool IsLevelUnlocked(int packID, int levelID)
 		{
-			if( packID == 666 )
+			if( packID == StarPack.ID )
 				return starPackModel.IsLevelUnlocked(levelID);
 			
 			if( packID == 0 && levelID == 0) return true;
@@ -141,7 +141,7 @@ namespace PrineRex.LevelPacks
 
 		public int NumCompletedLevels(int packID)
 		{
-            if (packID == 666)
+            if (packID == StarPack.ID)
                 return starPackModel.NumCompletedLevels;
 			
 			var packSave = save.GetPack(packID);
@@ -172,7 +172,7 @@ namespace PrineRex.LevelPacks
 
 		public int NumCollectedStars(int packID, int levelID)
 		{
-            if (packID == 666)
+            if (packID == StarPack.ID)
                 return 0;
             
 			return Mathf.Max(0, save.GetPack(packID).GetLevel(levelID).Stars);
@@ -180,7 +180,7 @@ namespace PrineRex.LevelPacks
 
 		public int NumCollectedStars(int packID)
 		{
-            if (packID == 666)
+            if (packID == StarPack.ID)
                 return 0;
 
 			var packSave = save.GetPack(packID);

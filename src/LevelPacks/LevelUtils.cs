@@ -12,7 +12,7 @@ namespace PrineRex.LevelPacks
 
 		public static string GetLevelName(int packID, int levelID)
 		{
-			return packID == 666 ? GetLevelName("★", levelID) : GetLevelName((packID + 1).ToString(), levelID);
+			return packID == StarPack.ID ? GetLevelName("★", levelID) : GetLevelName((packID + 1).ToString(), levelID);
 		}
 		
 		private static string GetLevelName(string packName, int levelID)

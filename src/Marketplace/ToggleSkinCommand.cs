@@ -21,7 +21,7 @@ namespace PrineRex.Marketplace {
             if (economyModel.IsSkinUnlocked(itemID)) {
                 if (economyModel.ActiveSkin == itemID) {
                     // Tapping the skin that is already active switches back to the default skin.
-                    economyModel.SetActiveSkin("default");
+                    economyModel.SetActiveSkin(SkinID.DEFAULT);
                 } else {
                     economyModel.SetActiveSkin(itemID);
                 }

@@ -1,5 +1,6 @@
 using PrineRex.Analytics;
 using PrineRex.Gameplay;
+using PrineRex.LevelPacks;
 using PrineRex.Strange;
 using PrineRex.Tab;
 using PrineRex.Utils.Structures;
@@ -25,7 +26,7 @@ namespace PrineRex.Result
         {
             AnalyticsDataHelper.gameStartSource = GameStartSource.ResultPlayStar;
             windowModel.Hide(view.ParentWindow);
-            loadGameplay.Dispatch(new Tuple<int, int>(666, view.levelID));
+            loadGameplay.Dispatch(new Tuple<int, int>(StarPack.ID, view.levelID));
             showTab.Dispatch(TabType.Gameplay);
         }
     }
