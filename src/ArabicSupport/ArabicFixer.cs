@@ -23,12 +23,12 @@ namespace ArabicSupport
                 return Fix(str);
             }
 
-            string[] lines = str.Split(' ');
+            string[] words = str.Split(' ');
 
             string ret = string.Empty;
             string tmp = string.Empty;
 
-            foreach (var item in lines)
+            foreach (var item in words)
             {
                 // Lowercasing first makes the check true for any cased letter, so it detects
                 // Latin-like words in either case.
@@ -68,8 +68,8 @@ namespace ArabicSupport
             }
             if (str.Contains(Environment.NewLine))
             {
-                var seperator = new[] { Environment.NewLine };
-                var sentences = str.Split(seperator, StringSplitOptions.None);
+                var separator = new[] { Environment.NewLine };
+                var sentences = str.Split(separator, StringSplitOptions.None);
                 // Split always yields at least one piece, so both checks only guard the
                 // single-line case.
                 if (sentences.Length == 0)

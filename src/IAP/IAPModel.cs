@@ -16,7 +16,7 @@ namespace PrineRex.IAP
         public void Init()
         {
             iapService.OnPurchase += OnPurchase;
-            iapService.OnIAPInitialized += OnIAPIntialized;
+            iapService.OnIAPInitialized += OnIAPInitialized;
 
             var consumables = new System.Collections.Generic.List<string>();
             var nonConsumables = new System.Collections.Generic.List<string>();
@@ -60,7 +60,7 @@ namespace PrineRex.IAP
             purchaseComplete.Dispatch(data);
         }
 
-        private void OnIAPIntialized()
+        private void OnIAPInitialized()
         {
             iapInitialized.Dispatch();
         }

@@ -49,10 +49,10 @@ namespace PrineRex.LevelBaker
 
 			levelID = 0;
 			levelCountInPreviousPacks = 0;
-			BakeIncremently();
+			BakeIncrementally();
 		}
 
-		private void BakeIncremently()
+		private void BakeIncrementally()
 		{
 			while( levelID <= targetMaxID )
 			{
@@ -79,7 +79,7 @@ namespace PrineRex.LevelBaker
 			AssetFile.Write(directory, level);
 
 			++levelID;
-			BakeIncremently();
+			BakeIncrementally();
 		}
 
 		void OnDestroy()

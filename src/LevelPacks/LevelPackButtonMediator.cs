@@ -8,7 +8,7 @@ namespace PrineRex.LevelPacks
     {
         [Inject] private ShowLevelPackSignal showLevelPack;
         [Inject] private LevelPacksModel levelPacksModel;
-        [Inject] private ShowLevelPackLockedSignal levelPackLocked;
+        [Inject] private ShowLevelPackLockedSignal showLevelPackLocked;
 
         /// <summary>
         /// Unlocked packs open the pack panel, starting from this button's world height; locked
@@ -22,7 +22,7 @@ namespace PrineRex.LevelPacks
             }
             else
             {
-                levelPackLocked.Dispatch(view.PackID);
+                showLevelPackLocked.Dispatch(view.PackID);
             }
         }
     }

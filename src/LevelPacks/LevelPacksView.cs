@@ -12,13 +12,13 @@ namespace PrineRex.LevelPacks
 
         public void SetButtons(IEnumerable<LevelPackButton> buttons)
         {
-            foreach (var levelButton in buttons)
+            foreach (var packButton in buttons)
             {
-                levelButton.transform.SetParent(container);
-                levelButton.transform.localScale = Vector3.one;
+                packButton.transform.SetParent(container);
+                packButton.transform.localScale = Vector3.one;
                 // Index 1 keeps the container's first child ahead of the buttons; each later
                 // button goes before the earlier ones.
-                levelButton.transform.SetSiblingIndex(1);
+                packButton.transform.SetSiblingIndex(1);
             }
 
             // Enabled only once buttons exist, so the scroll does not work on empty content.

@@ -59,9 +59,9 @@ namespace PrineRex.Strange
         public void SetCTA(bool cta)
         {
             // The CTA loop is restarted or stopped only when the flag actually changes.
-            var isCta = this.cta;
+            var wasCta = this.cta;
             this.cta = cta;
-            if(isCta != cta) TryAnimateCTA();
+            if(wasCta != cta) TryAnimateCTA();
         }
 
         public virtual void OnPointerDown(PointerEventData eventData)

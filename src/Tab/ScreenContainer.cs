@@ -31,12 +31,12 @@ namespace PrineRex.Tab
         {
             // The slide takes longer the more screens it crosses. Going from 0 to 2 takes 0.25 +
             // 0.1 × 2 = 0.45 s.
-            float intensity = 0.25f + 0.1f * Mathf.Abs(index - currentIndex);
+            float duration = 0.25f + 0.1f * Mathf.Abs(index - currentIndex);
             // Killing the running slide lets a quick second tap retarget it. A killed tween's
             // OnComplete does not fire.
             RectTransform.DOKill();
             // Screens sit one canvas width apart, so index 2 anchors at minus two canvas widths.
-            RectTransform.DOAnchorPos(-index * CanvasSize.x * Vector2.right, animate ? intensity : 0).SetEase(Ease.OutBack).OnComplete(OnComplete);
+            RectTransform.DOAnchorPos(-index * CanvasSize.x * Vector2.right, animate ? duration : 0).SetEase(Ease.OutBack).OnComplete(OnComplete);
             // This is set before the tween ends, so OnComplete reports the target index.
             currentIndex = index;
         }

@@ -10,7 +10,7 @@ namespace PrineRex.Gameplay.UI
     public class GameplayUIMediator : TapMediator<GameplayUIView>
     {
         [Inject] private TabShownSignal tabShown;
-        [Inject] private GameplayWonSignal gamepalyWon;
+        [Inject] private GameplayWonSignal gameplayWon;
         [Inject] private GameplayLoadedSignal gameplayLoaded;
 
         public GameplayUIMediator()
@@ -20,14 +20,14 @@ namespace PrineRex.Gameplay.UI
         public override void OnRegister()
         {
             tabShown.AddListener(OnTabShown);
-            gamepalyWon.AddListener(OnGameplayWon);
+            gameplayWon.AddListener(OnGameplayWon);
             gameplayLoaded.AddListener(OnGameplayLoaded);
         }
 
         public override void OnRemove()
         {
             tabShown.RemoveListener(OnTabShown);
-            gamepalyWon.RemoveListener(OnGameplayWon);
+            gameplayWon.RemoveListener(OnGameplayWon);
             gameplayLoaded.RemoveListener(OnGameplayLoaded);
         }
 
