@@ -8,10 +8,6 @@ namespace PrineRex.Gameplay
     /// </summary>
     public class GameplayMediator : TapMediator<GameplayView>
     {
-        public GameplayMediator()
-        {
-        }
-
         [Inject] private GameplayLoadedSignal gameplayLoaded;
 
         public override void OnRegister()

@@ -14,10 +14,6 @@ namespace PrineRex.Gameplay
     [UsedImplicitly]
     public class GameplayModel
     {
-        public GameplayModel()
-        {
-        }
-
         /// <summary>
         /// Backed by Api.TApi, so changes here are seen by anything reading that value.
         /// </summary>

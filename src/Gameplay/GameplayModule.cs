@@ -19,10 +19,6 @@ namespace PrineRex.Gameplay
     /// </summary>
     public class GameplayModule : ContextModule
     {
-        public GameplayModule()
-        {
-        }
-
         public override void MapBindings()
         {
             // Model and signals are singletons so every command and mediator shares the same

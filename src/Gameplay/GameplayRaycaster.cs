@@ -12,14 +12,10 @@ namespace PrineRex.Gameplay
     {
         private BaseRaycaster raycaster;
 
-        public GameplayRaycaster()
-        {
-        }
-        
         public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList)
         {
             // No results until a target raycaster is set or while disabled.
-            if (raycaster == null || !base.enabled)
+            if (raycaster == null || !enabled)
             {
                 return;
             }

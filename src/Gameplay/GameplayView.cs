@@ -17,10 +17,6 @@ namespace PrineRex.Gameplay
         /// </summary>
         private bool isActive = true;
 
-        public GameplayView()
-        {
-        }
-
         public void Refresh()
         {
             // A new scene brings a new camera, so it is looked up again on each refresh.

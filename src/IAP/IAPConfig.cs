@@ -26,10 +26,6 @@ namespace PrineRex.IAP
 
         private List<ProductData> allProducts;
 
-        public IAPConfig()
-        {
-        }
-
         public ProductData GetProduct(string productID)
         {
             return GetProduct(Products, productID);

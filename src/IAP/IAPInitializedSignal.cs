@@ -4,8 +4,5 @@ namespace PrineRex.IAP
 {
     public class IAPInitializedSignal : TapSignal
     {
-        public IAPInitializedSignal()
-        {
-        }
     }
 }

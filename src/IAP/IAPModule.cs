@@ -5,10 +5,6 @@ namespace PrineRex.IAP
 {
     public class IAPModule : ContextModule
     {
-        public IAPModule()
-        {
-        }
-
         public override void MapBindings()
         {
             injectionBinder.Bind<IAPInitializedSignal>().ToSingleton();

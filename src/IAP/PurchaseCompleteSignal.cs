@@ -4,8 +4,5 @@ namespace PrineRex.IAP
 {
     public class PurchaseCompleteSignal : TapSignal<PurchaseResultData>
     {
-        public PurchaseCompleteSignal()
-        {
-        }
     }
 }

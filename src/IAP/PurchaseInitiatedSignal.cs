@@ -4,8 +4,5 @@ namespace PrineRex.IAP
 {
     public class PurchaseInitiatedSignal : TapSignal<string>
     {
-        public PurchaseInitiatedSignal()
-        {
-        }
     }
 }

@@ -5,10 +5,6 @@ namespace PrineRex.IAP
 {
     public class TryConsumeMarketProductCommand : TapCommand
     {
-        public TryConsumeMarketProductCommand()
-        {
-        }
-
         [Inject] private PurchaseResultData purchaseResult;
         [Inject] private EconomyModel economyModel;
 

@@ -5,10 +5,6 @@ namespace PrineRex.IAP
 {
     public class TryConsumeNoAdsCommand : TapCommand
     {
-        public TryConsumeNoAdsCommand()
-        {
-        }
-
         [Inject] private PurchaseResultData result;
         [Inject] private NoAdsModel noAdsModel;
         [Inject] private IAPConfig iapConfig;

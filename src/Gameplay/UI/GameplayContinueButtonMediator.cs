@@ -8,10 +8,6 @@ namespace PrineRex.Gameplay.UI
 {
     public class GameplayContinueButtonMediator : TapButtonMediator<GameplayContinueButton>
     {
-        public GameplayContinueButtonMediator()
-        {
-        }
-
         [Inject] private WindowFactory windowFactory;
 
 

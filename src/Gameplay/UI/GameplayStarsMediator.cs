@@ -10,10 +10,6 @@ namespace PrineRex.Gameplay.UI
     /// </summary>
     public class GameplayStarsMediator : TapMediator<GameplayStarsView>
     {
-        public GameplayStarsMediator()
-        {
-        }
-
         [Inject] private StarsChangedSignal starsChanged;
         [Inject] private GameplayLoadedSignal gameplayLoaded;
 

@@ -10,10 +10,6 @@ namespace PrineRex.Gameplay.UI
     {
         GameplayStar[] stars;
 
-        public GameplayStarsView()
-        {
-        }
-
         protected override void Awake()
         {
             stars = GetComponentsInChildren<GameplayStar>();

@@ -13,10 +13,6 @@ namespace PrineRex.Gameplay.UI
         [Inject] private GameplayWonSignal gameplayWon;
         [Inject] private GameplayLoadedSignal gameplayLoaded;
 
-        public GameplayUIMediator()
-        {
-        }
-
         public override void OnRegister()
         {
             tabShown.AddListener(OnTabShown);

@@ -12,10 +12,6 @@ namespace PrineRex.Gameplay.UI
         private bool gameplayTab;
         private bool gameplayWon;
 
-        public GameplayUIView()
-        {
-        }
-
         public void SetGameplayTab(bool gameplayTab)
         {
             this.gameplayTab = gameplayTab;

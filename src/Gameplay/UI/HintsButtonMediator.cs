@@ -15,10 +15,6 @@ namespace PrineRex.Gameplay.UI
     /// </summary>
     public class HintsButtonMediator : TapButtonMediator<HintsButton>
     {
-        public HintsButtonMediator()
-        {
-        }
-
         [Inject] private EconomyModel economyModel;
         [Inject] private GameplayLoadedSignal gameplayLoaded;
 

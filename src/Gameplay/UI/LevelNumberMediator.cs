@@ -12,10 +12,6 @@ namespace PrineRex.Gameplay.UI
     {
         [Inject] private GameplayLoadedSignal gameplayLoaded;
 
-        public LevelNumberMediator()
-        {
-        }
-
         public override void OnRegister()
         {
             gameplayLoaded.AddListener(OnGameplayLoaded);

@@ -11,10 +11,6 @@ namespace PrineRex.Gameplay.UI
     [RequireComponent(typeof(Text))]
     public class LevelNumberView : TapView
     {
-        public LevelNumberView()
-        {
-        }
-
         public void SetLevelName(string levelName)
         {
             GetComponent<Text>().text = levelName;

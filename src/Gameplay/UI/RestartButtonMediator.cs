@@ -7,10 +7,6 @@ namespace PrineRex.Gameplay.UI
     {
         [Inject] private RestartGameplaySignal restartGameplay;
 
-        public RestartButtonMediator()
-        {
-        }
-
         protected override void OnClick()
         {
             // Set before dispatching so the restart is recorded with this source.
