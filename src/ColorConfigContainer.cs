@@ -6,7 +6,7 @@ using UnityEngine;
 /// inspector.
 /// </summary>
 [System.Serializable]
-public class ColorConfig // serializable declaration
+public class ColorConfig
 {
     public string name;
     public List<Color> foregroundOnColors;

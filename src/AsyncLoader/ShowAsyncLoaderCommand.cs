@@ -19,7 +19,6 @@ namespace PrineRex.AsyncLoader
         
         public override void Execute()
         {
-            // Show(0) is called with zero as its argument.
             windowFactory.CreateWindow<AsyncLoaderWindow>().Show(0);
             CoroutineManager.StartCoroutine(HideAfter(3f));
             // Retain keeps the command alive until the coroutine calls Release after the hide.

@@ -13,7 +13,6 @@ namespace PrineRex.Gameplay
 
         public override void Execute()
         {
-            // false is passed through to LoadLevel.
             gameplayModel.LoadLevel(level, false);
         }
     }

@@ -32,7 +32,6 @@ namespace PrineRex.Tab
 
         protected override void OnClick()
         {
-            // The second argument is passed as true to ShowTab.
             bool show = tabModel.ShowTab(view.tabType, true);
 
             // Tapping Marketplace when ShowTab shows nothing closes any open level pack instead.

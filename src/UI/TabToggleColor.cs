@@ -9,7 +9,6 @@ namespace PrineRex.UI
     {
         public override void Apply()
         {
-            // The normal colour is passed first and accent 1 second.
             GetComponent<TabToggle>().SetColors(Colors.normalColor, Colors.accentColor1);
         }
     }
